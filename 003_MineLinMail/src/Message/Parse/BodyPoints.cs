@@ -1,0 +1,35 @@
+using MineLin.Mail.Common;
+
+namespace MineLin.Mail.Message.Parse
+{
+    /// <summary>
+    /// Holds the length and body size of a body part.
+    /// </summary>
+    internal class BodyPoint
+    {
+        public long Length	   = 0;
+        public long nSize      = 0;
+
+        public BodyPoint()
+        {
+        }
+    }
+
+
+    /// <summary>
+    /// Typed add and remove over the shared pArray list.
+    /// </summary>
+    internal class BodyPointCollection : Collection
+    {
+        public void Add(BodyPoint p)
+        {
+            pArray.Add(p);
+        }
+
+        public void Remove(BodyPoint p)
+        {
+            pArray.Remove(p);
+        }
+        
+    }
+}
