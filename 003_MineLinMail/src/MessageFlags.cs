@@ -12,6 +12,7 @@ namespace MineLin.Mail
 			To = 0,
 			CC = 1,
 			BCC = 2,
+			Bcc = BCC,
 		}
 	}
 	namespace Message.Build
@@ -42,7 +43,10 @@ namespace MineLin.Mail
 		public enum BodyPartFormat
 		{
 			Plain = 0,
+			Text = Plain,
+			None = Plain,
 			HTML = 1,
+			Html = HTML,
 			Enriched = 2,
 			/// <summary>
 			/// RTF shares 2 with Enriched, so the two compare equal and cannot both be switch

@@ -77,6 +77,7 @@ namespace MineLin.Mail
 		{
 			None = 0,
 			AuthLogin = 1,
+			Login = AuthLogin,
 			CramMD5 = 2
 		}
 

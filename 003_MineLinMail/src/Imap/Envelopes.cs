@@ -1,6 +1,8 @@
 using System;
 using System.Text;
 using System.Text.RegularExpressions;
+using MineLin.Mail.Common;
+using MineLin.Mail.Message.Parse;
 
 namespace MineLin.Mail.Imap
 {

@@ -136,8 +136,8 @@ namespace MineLin.Mail.Message.Parse
 		/// </summary>
 		public void DecodePart(Stream OutStream, ref bool Decoded)
 		{
-			if(Compare.contains(this.ContentTransEncoding, "8-bit") || 
-				Compare.contains(this.ContentTransEncoding, "7-bit") || 
+			if(Compare.contains(this.ContentTransEncoding, "8bit") || 
+				Compare.contains(this.ContentTransEncoding, "7bit") || 
 				Compare.contains(this.ContentTransEncoding, "binary"))
 			{
 				if(this.b_ != null)
@@ -279,6 +279,7 @@ namespace MineLin.Mail.Message.Parse
 			{
 				throw new InputStreamException("Error decoding Base64 encoded data.");
 			}
+			inputstream.FlushFinalBlock();
 		}
 
 		/// <summary>
@@ -334,7 +335,7 @@ namespace MineLin.Mail.Message.Parse
 			{
 				this.MessageStream.Position = this.g_;
 			}
-			UUDecoder.decode(this.MessageStream.Stream, stream, length);
+			UUDecoder.DecodeStream(this.MessageStream.Stream, stream, length);
 		}
 	}
 }

@@ -5,6 +5,8 @@ namespace MineLin.Mail.Message.Parse
 {
 	public class MailDate
 	{
+		public MailDate() { }
+
 		public MailDate(string str)
 		{ 
 			try

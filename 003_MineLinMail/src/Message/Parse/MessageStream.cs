@@ -126,10 +126,10 @@ namespace MineLin.Mail.Message.Parse
 							// Trap 'Invalid character in a Base-64 string.' without a custom Exception
 							catch(Exception e)
 							{
-								// Only this message text is swallowed; the chunk's bytes are then
+								// Only a format error is swallowed; the chunk's bytes are then
 								// not subtracted, so the loop reads further data to make up the
 								// count.
-								if(e.Message != "Invalid character in a Base-64 string.")
+								if(!(e is FormatException))
 									throw new OutputStreamException("IO Error accessing stream.", e);
 								// we're trapping the error so that we don't void the part
 							}
