@@ -63,6 +63,20 @@ namespace PELBEZA.MemberDAL
         }
 
         /// <summary>
+        /// Members holding the right (HasRight true), or administrators not holding it.
+        /// </summary>
+        public DataSet List(object RightID, bool HasRight)
+        {
+            SqlParameter[] parameters = new SqlParameter[] {
+                    new SqlParameter("@RightID",RightID)
+                                        };
+            if (HasRight)
+                return SqlHelper.ExecuteDataset(Data.ConnString, CommandType.Text, "select MemberID,MemberName from Member where MemberID in (select MemberID from RightMember where RightID=@RightID) order by MemberName", parameters);
+            else
+                return SqlHelper.ExecuteDataset(Data.ConnString, CommandType.Text, "select MemberID,MemberName from Member where Roles like '%Administrator%' and MemberID not in (select MemberID from RightMember where RightID=@RightID) order by MemberName", parameters);
+        }
+
+        /// <summary>
         /// The subquery must return at most one row; if two rights share a page name SQL Server
         /// raises an error instead of returning false.
         /// </summary>

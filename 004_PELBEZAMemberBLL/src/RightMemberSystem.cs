@@ -18,7 +18,7 @@ namespace PELBEZA.MemberBLL
 		/// <param name="PageName">弧</param>
 		public void Add(object RightID,object PageName)
 		{
-			member.Add(RightID, PageName);
+			member.Add(0,RightID, PageName);
 		}
 
 		/// <summary>
@@ -45,6 +45,13 @@ namespace PELBEZA.MemberBLL
 		public DataSet List(object ProductID,object MemberID)
 		{
 			return member.List(ProductID,MemberID);
+		}
+		/// <summary>
+		/// Members who hold the right (true) or administrators who do not (false).
+		/// </summary>
+		public DataSet List(object RightID,bool HasRight)
+		{
+			return member.List(RightID,HasRight);
 		}
 		/// <summary>
 		/// The overload without ProductID checks the page for the member across products, as the

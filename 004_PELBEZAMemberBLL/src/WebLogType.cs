@@ -12,6 +12,9 @@ namespace PELBEZA.MemberBLL
 		Delete=1,//埃ㄧ翰け
 		Update=2,//ボ翰け
 		Security=3,//翰かよΘ
-		Money=4//碞︽呼翰け
+		Money=4,//碞︽呼翰け
+		Insert=Add,
+		Config=Update,
+		OperateAdmin=Money
 	}
 }
