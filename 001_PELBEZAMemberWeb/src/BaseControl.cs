@@ -320,14 +320,14 @@ using System;
 		{
 			get
 			{
-				return Root + "templates/" + TemplateName + "/";
+				return Root + "Templates/" + TemplateName + "/";
 			}
 		}
 		public string ImagesFolder
 		{
 			get
 			{
-				return Root + "templates/" + Main.GetValue("TemplateName").ToString() + @"/images/";
+				return Root + "Templates/" + Main.GetValue("TemplateName").ToString() + @"/images/";
 			}
 		}
 		/// <summary>

@@ -266,7 +266,7 @@ namespace PELBEZA.MemberWeb
 		{
 			get
 			{
-				return Root + "templates/" + TemplateName + "/";
+				return Root + "Templates/" + TemplateName + "/";
 			}
 		}
 

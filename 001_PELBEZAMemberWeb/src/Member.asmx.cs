@@ -110,7 +110,7 @@ namespace PELBEZA.MemberWeb
                     //旧系统登陆处理处理
                     BasePape dataRow1 = new BasePape();
 
-                    dataRow1.DecryptKey = "CHANGEME";
+                    dataRow1.DecryptKey = "YOUR_KEY";
                     dataRow1.InputString = Password.ToString();    //用户输入的密码
                     dataRow1.DesDecrypt();
                     string myPassword = dataRow1.OutString; //用户原密码
@@ -272,7 +272,7 @@ namespace PELBEZA.MemberWeb
         public int Reg(string MemberName)
         {
             BasePape DES = new BasePape();
-            DES.EncryptKey = "CHANGEME";
+            DES.EncryptKey = "YOUR_KEY";
             DES.InputString = "111111";
             DES.DesEncrypt();
             string Password = DES.OutString;

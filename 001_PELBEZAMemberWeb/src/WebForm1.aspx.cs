@@ -22,7 +22,11 @@ namespace PELBEZA.MemberWeb
 
 		private void Page_Load(object sender, System.EventArgs e)
 		{
-			
+			if (!IsPostBack)
+			{
+				CreateCheckCodeImage(GenerateCheckCode());
+				Response.End();
+			}
 		}
         protected override void OnInit(EventArgs e)
         {
@@ -66,6 +70,7 @@ namespace PELBEZA.MemberWeb
                 checkCode += code.ToString();
             }
             Response.Cookies.Add(new HttpCookie("CheckCode", checkCode));
+            Session["verifycode"] = checkCode;
             return checkCode;
         }
 

@@ -68,7 +68,7 @@ namespace PELBEZA.MemberWeb.admin
 		private void BindData()
 		{
 			#region dpTemplate
-			string[] templates=System.IO.Directory.GetDirectories(Server.MapPath("../templates"));
+			string[] templates=System.IO.Directory.GetDirectories(Server.MapPath("../Templates"));
 			System.IO.DirectoryInfo dir;
 			foreach(string dirname in templates)
 			{

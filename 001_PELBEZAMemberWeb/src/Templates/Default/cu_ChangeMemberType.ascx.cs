@@ -50,7 +50,7 @@ namespace PELBEZA.MemberWeb.Templates.Default
 		private void btnSave_Click(object sender,System.EventArgs e)
 		{
 			member.UpdateCompany(CurrentMemberID,rbtnCompany.Checked);
-			AlertAndRedir("设置成功！",Root + "users/ProfileEdit.aspx");
+			AlertAndRedir("设置成功！",Root + "Users/ProfileEdit.aspx");
 		}
     
 

@@ -6,6 +6,7 @@ namespace PELBEZA.MemberWeb.Templates.Default
 	using System.Web.UI.HtmlControls;
 	using PELBEZA.MemberBLL;
 	using MineLin.Mail.Message;
+	using Build = MineLin.Mail.Message.Build;
 
 	/// <summary>
 	///		cu_NeedValidEmail 的摘要说明。
@@ -53,7 +54,7 @@ namespace PELBEZA.MemberWeb.Templates.Default
 			if(dt!=null)
 			{
 				BasePape pape = new BasePape();
-				pape.DecryptKey = "DES_KEY_";
+				pape.DecryptKey = "YOUR_KEY";
 				pape.InputString = dt["Password"].ToString();
 				pape.DesDecrypt();
 				string myPassword = pape.OutString;
@@ -76,7 +77,7 @@ namespace PELBEZA.MemberWeb.Templates.Default
 
 				Utils.SendMail(dt["Email"].ToString(),txtMemberName.Text,Subject,Body,IsHtml?Build.BodyPartFormat.HTML:Build.BodyPartFormat.None);
 
-				Response.Redirect("msg.aspx?msg="+Server.UrlEncode("激活邮件已发送至" + dt["Email"].ToString()));
+				Response.Redirect("Msg.aspx?msg="+Server.UrlEncode("激活邮件已发送至" + dt["Email"].ToString()));
 			}
 			else
 			{

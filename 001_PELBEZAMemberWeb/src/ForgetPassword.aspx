@@ -1,0 +1,8 @@
+<%@ Page Language="C#" AutoEventWireup="false" Inherits="PELBEZA.MemberWeb.BasePage" %>
+<!DOCTYPE html>
+<html>
+<head><meta charset="utf-8" /><title>取回密码</title></head>
+<body>
+<form id="Form1" method="post" runat="server"><pel:ControlHolder ID="ControlHolder1" runat="server" Src="cu_ForgetPassword" /></form>
+</body>
+</html>

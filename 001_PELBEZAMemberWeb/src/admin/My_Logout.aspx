@@ -1,0 +1,1 @@
+<%@ Page Language="c#" Inherits="PELBEZA.MemberWeb.admin.My_Logout" AutoEventWireup="false" %>
