@@ -450,7 +450,7 @@ namespace de.obtenix.database
 		}
 		public static DataSet Load_VDaten(string sObjekt)
 		{
-			return wMain.oDbC.getDataSet("SELECT sTyp, sValue FROM st_verbindung WHERE iObjekt = '"+Sql_Text(sObjekt)+"' ORDER BY sTyp, sValue");
+			return wMain.oDbC.getDataSet("SELECT sTyp, sValue FROM st_objekt_verbindung WHERE sObjekt = '"+Sql_Text(sObjekt)+"' ORDER BY sTyp, sValue");
 		}
 		public static void Insert_Emails(string sObjekt, string sEmail)
 		{
@@ -467,7 +467,7 @@ namespace de.obtenix.database
 		}
 		public static DataSet Load_Email(string sObjekt)
 		{
-			return wMain.oDbC.getDataSet("SELECT sEmail FROM st_email WHERE iObjekt = '"+Sql_Text(sObjekt)+"' ORDER BY sEmail");
+			return wMain.oDbC.getDataSet("SELECT sEmail FROM st_email WHERE sObjekt = '"+Sql_Text(sObjekt)+"' ORDER BY sEmail");
 		}
 		public static string get_ObjektName(string sObjekt)
 		{
@@ -490,8 +490,8 @@ namespace de.obtenix.database
 		public static ArrayList get_Objekte(int iObjektTyp,string sSpalte,string sValue)
 		{
 			ArrayList alReturn = new ArrayList();
-			DataSet ds = wMain.oDbC.getDataSet("SELECT sObjekt, sName, sVorname, sNamenszusatz, sStrasse, sHsNr, sPlz, sOrt, sGeb_Gr, sKMNr "+
-				"FROM st_objekt WHERE iTyp = "+iObjektTyp.ToString()+" AND "+Sql_Name(sSpalte)+" LIKE '"+Sql_Text(sValue)+"'");
+			DataSet ds = wMain.oDbC.getDataSet("SELECT st_objekt.sObjekt, sName, sVorname, sNamenszusatz, sStrasse, sHsNr, sPlz, sOrt, sGeb_Gr, sKMNr "+
+				"FROM st_objekt LEFT JOIN st_objekt_fa_detail ON st_objekt_fa_detail.sObjekt = st_objekt.sObjekt WHERE iTyp = "+iObjektTyp.ToString()+" AND "+Sql_Name(sSpalte)+" LIKE '"+Sql_Text(sValue)+"'");
 			for(int i=0;i<ds.Tables.Count;i++)
 			{
 				for(int j=0;j<ds.Tables[i].Rows.Count;j++)
@@ -1107,7 +1107,7 @@ namespace de.obtenix.database
 			sVon = Convert.ToInt64(sVon).ToString();
 			sBis = Convert.ToInt64(sBis).ToString();
 			string sqlStr = "SELECT sObjekt FROM st_termin_tn WHERE sTNObjekt = '"+Sql_Text(sObjekt)+"' AND "+
-				"((biVDatum <= "+sVon+" AND biVDatum >= "+sBis+") OR "+
+				"((biVDatum <= "+sVon+" AND biBDatum >= "+sBis+") OR "+
 				" (biVDatum  >= "+sVon+" AND biBDatum <= "+sBis+"))";
 			DataSet ds = wMain.oDbC.getDataSet(sqlStr);
 			for(int i=0;i<ds.Tables.Count;i++)
@@ -1128,7 +1128,7 @@ namespace de.obtenix.database
 			string sBegin = taTimes.getDayString(dtNow)+"0000";
 			string sEnd = taTimes.getDayString(dtNow)+"2359";
 			string sqlStr = "SELECT sObjekt FROM st_termin_tn WHERE sTNObjekt = '"+Sql_Text(sObjekt)+"' AND "+
-				"(biVDatum >= "+sBegin+" OR biBDatum  <= "+sEnd+")";
+				"(biVDatum >= "+sBegin+" AND biBDatum  <= "+sEnd+")";
 			DataSet ds = wMain.oDbC.getDataSet(sqlStr);
 			for(int i=0;i<ds.Tables.Count;i++)
 			{
@@ -1514,9 +1514,9 @@ namespace de.obtenix.database
 		{
 			ArrayList alCols = new ArrayList();
 			alCols.Add(new cDbClass("sObjekte",wMain.oUser.sObjekt));
-			wMain.oDbC.Do_Sql("UPDATE tb_emails_konten SET iTyp = 1 WHERE sObjekt = ? AND iTyp = 2",alCols);
+			wMain.oDbC.Do_Sql("UPDATE st_emails_konten SET iTyp = 1 WHERE sObjekt = ? AND iTyp = 2",alCols);
 			alCols.Add(new cDbClass("sName",sName));
-			wMain.oDbC.Do_Sql("UPDATE tb_emails_konten SET iTyp = 2 WHERE sObjekt = ? AND sName = ?",alCols);
+			wMain.oDbC.Do_Sql("UPDATE st_emails_konten SET iTyp = 2 WHERE sObjekt = ? AND sName = ?",alCols);
 		}
 		public static void Update_Email_Status(string sObjekt, int iStatus)
 		{

@@ -4,7 +4,6 @@ using System.Data.OleDb;
 using System.Windows.Forms;
 
 using de.obtenix.tools;
-using de.obtenix.access;
 
 namespace de.obtenix.database
 {

@@ -264,7 +264,7 @@ namespace de.obtenix.store
 		private void ultraButton5_Click(object sender, System.EventArgs e)
 		{
 			// Sound entries need both a name and a file; all other entries need only a name.
-			if (iId==(int)taObjekte.eCombobox.sound)
+			if (iId==(int)taObjekte.eComboBox.iSound)
 			{
 				if ((tf_value.Text.Trim().Length>0)&&(tf_datei.Text.Length>0))
 				{
@@ -273,7 +273,7 @@ namespace de.obtenix.store
 					cFile cl_file=tdFunction.Insert_File(tf_datei.Text.Trim());
 
 					tdFunction.Insert_Value_in_DefaultCombo(iId,tf_value.Text.Trim(),cl_file.sObjekt);
-					tdFunction.Insert_File_Desc(Convert.ToString((int)taObjekte.eCombobox.sound),0,tf_value.Text.Trim(),cl_file.sExtension,cl_file.sSize,cl_file.sObjekt);
+					tdFunction.Insert_File_Desc(Convert.ToString((int)taObjekte.eComboBox.iSound),0,tf_value.Text.Trim(),cl_file.sExtension,cl_file.sSize,cl_file.sObjekt);
 					cb_werte=tdFunction.get_Combo_Defaults(iId,cb_werte);
 					
 					tf_value.Text="";
@@ -314,7 +314,7 @@ namespace de.obtenix.store
 				cb_werte=tdFunction.get_Combo_Defaults(iId,cb_werte);
 
 				// Only the sound list uses the file row; 152 is 22 pixels more than 130 to fit it.
-				if (iId==(int)taObjekte.eCombobox.sound)
+				if (iId==(int)taObjekte.eComboBox.iSound)
 				{
 					this.Height=152;
 					bt_datei.Visible=true;

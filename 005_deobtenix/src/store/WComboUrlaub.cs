@@ -216,6 +216,7 @@ namespace de.obtenix.store
 			{
 				cUrlaub cl_urlaub=(cUrlaub)cb_werte.SelectedItem;
 				tdFunction.Delete_DefaultsUrlaub(taObjekte.eObjektTyp.iUrlaub.ToString(),((cUrlaub)cb_werte.SelectedItem).sText);
+				Init_Urlaub();
 
 				tf_value.Text="";
 				chb_berechnung.Checked=false;

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win.Misc ;
-using de.obtenix.prcLog;
 
 namespace de.obtenix.store
 {

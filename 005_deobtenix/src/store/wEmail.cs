@@ -1372,7 +1372,7 @@ namespace de.obtenix.store
 					this.sObjekt = tdFunction.get_New_Id("0000", 0);
 					oKonto = (cKonto)(this.ucMail.Toolbars[0].Tools["Konto"] as ComboBoxTool).Value;
 				}
-				tdFunction.Insert_Email(this.sObjekt, 0, 0, wMain.oUser.sObjekt, this.tf_titel.Text.Trim(), this.rt_inhalt.Text.Trim(), iCount);
+				tdFunction.Insert_Email(this.sObjekt, 0, 0, wMain.oUser.sObjekt, this.tf_titel.Text.Trim(), this.rt_inhalt.Text.Trim(), iCount, "", (int)taObjekte.EMailFach.iPostausgang, 0, oKonto.sName, oKonto.sAdresse);
 				// Starts at 1 to skip the header row.
 				for (int i = 1; i < this.tb_attach.RowsCount; i++)
 				{

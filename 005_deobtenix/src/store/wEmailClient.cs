@@ -1,5 +1,4 @@
 using Infragistics.Win.UltraWinEditors;
-using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTree;
 using System;
 using System.Collections;

@@ -12,15 +12,10 @@ namespace de.obtenix.store
 	using Infragistics.Win.UltraWinToolbars;
 	using Infragistics.Win.UltraWinTabControl;
 	using Infragistics.Win.UltraWinSchedule;
-	using Infragistics.Win.UltraWinChart;
-	using Infragistics.Win.UltraWinGrid;
-	using Infragistics.UltraChart.Resources;
-	using Infragistics.UltraChart.Resources.Appearance;
 	using SourceGrid2;
 	using SourceGrid2.Cells.Real;
 	using SourceGrid2.Cells;
 	using SourceGrid2.Selection;
-	using SourceGrid2.Conditions;
 	using de.obtenix.tools;
 
 	/// <summary>

@@ -64,7 +64,7 @@ namespace de.obtenix.store
 				{
 					taSmall.FixDatabase();
 				}
-				System.Collections.ArrayList al = tdFunction.get_Objekte(1, wMain.oDbC.get_DatenbankTabelle(0), wMain.oDbC.get_DatenbankSpalte(1));
+				System.Collections.ArrayList al = tdFunction.get_Objekte(1, wMain.oDbC.get_DatenbankSpalte(1), "%");
 				if ( al.Count == 0 )
 				{
 					wFirstLogin wdlg = new wFirstLogin();

@@ -6,7 +6,6 @@ namespace de.obtenix.store {
 
     using SourceGrid2;
     using SourceGrid2.Cells;
-    using SourceGrid2.Cells.Controllers;
 
     using Infragistics.Win.UltraWinTabControl;
 

@@ -8,17 +8,13 @@ using Infragistics.Win.UltraWinSchedule;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinTree;
 using pn = MineLin.Mail;
-using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win.UltraWinTabs;
 using Infragistics.Win;
-using DotNetMagicSoft.Tooltip;
-using David.Tools.WordHandler;
 using Infragistics.Win.UltraWinDock;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.Misc;
 using System.Data.SqlTypes;
 using iAnywhere.Data;
-using Toolz;
 using System.CodeDom;
 using System.CodeDom.Compiler;
 

@@ -10,7 +10,6 @@ using System.Xml.Schema;
 using System.Collections;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
-using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
 using Word;
@@ -20,8 +19,6 @@ using SourceGrid2.Cells;
 using SourceGrid2.Cells.Real;
 using SourceGrid2.BehaviorModels;
 using SourceLibrary;
-using SourceLibrary.Database;
-using SourceLibrary.Tools;
 using de.obtenix.database;
 using de.obtenix.tools;
 

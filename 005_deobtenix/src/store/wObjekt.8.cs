@@ -6,10 +6,8 @@ using System.Windows.Forms;
 using System.Collections;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinEditors;
-using Infragistics.Win.UltraWinChart;
 using Infragistics.Win.UltraWinSchedule;
 using Infragistics.Win.Misc;
-using DotNetMagic.Controls;
 using SourceGrid2;
 using SourceLibrary;
 

@@ -12,7 +12,7 @@ using System.Windows.Forms;
 
 namespace de.obtenix.store
 {
-   public class wObjekt : Form
+   public partial class wObjekt : Form
    {
       private void ultraButton4_Click(object sender, EventArgs e)
       {

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinTree;
 
 
-using Infragistics.Win.UltraWinGrid;
 using System.Security.Cryptography;
 
 using Infragistics.Win.UltraWinTabControl;
@@ -21,9 +20,6 @@ using Infragistics.Win.UltraWinSchedule;
 
 using de.obtenix.tools;
 using de.obtenix.database;
-using de.obtenix.datenbank;
-using de.obtenix.calendar;
-using de.obtenix.layout;
 
 using System.Data.Odbc;
 using iAnywhere.Data.AsaClient;

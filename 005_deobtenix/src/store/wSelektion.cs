@@ -833,7 +833,7 @@ namespace de.obtenix.store
                         // stops the sequence silently, and the steps already done remain.
                         tdFunction.Delete_VDaten(sID);
                         tdFunction.Delete_Quick(sID);
-                        tdFunction.Delete_Emails(sID);
+                        tdFunction.Delete_Email(sID);
                         tdFunction.Delete_Beziehungen(sID);
                         tdFunction.Delete_Benutzer(sID);
                         tdFunction.Delete_Bank(sID);

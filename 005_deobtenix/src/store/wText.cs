@@ -333,7 +333,7 @@ namespace de.obtenix.store
             // same ID.
             if (this.sObjekt.Trim().Length == 0) 
             {
-                this.sObjekt = wMain.oDbC.get_New_ID("0000");
+                this.sObjekt = wMain.oDbC.get_New_ID("0000", (int)taObjekte.eObjektTyp.iText);
             }
             
             tdFunction.Delete_Objekt_Text(this.sObjekt);

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinTree;
-using Infragistics.Shared;
 
 namespace de.obtenix.store
 {

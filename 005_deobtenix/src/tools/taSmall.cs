@@ -294,7 +294,7 @@ namespace de.obtenix.tools
             alA = tdFunction.get_Email_User(sObjekt, 1);
             foreach (cEAdresse sA in alA)
             {
-                oRecV.Add(sA.sAdresse, sA.sName, RecipientType.To);
+                oRecV.Add(sA.sAdresse, sA.sName, RecipientType.CC);
             }
             alA = tdFunction.get_Email_User(sObjekt, 2);
             foreach (cEAdresse sA in alA)

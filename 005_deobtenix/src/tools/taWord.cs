@@ -35,6 +35,40 @@ namespace de.obtenix.tools
 		public taWord()
 		{
 		}
+        /// <summary>
+        /// Öffnet das gespeicherte Dokument sFObjekt in Word; beim Speichern wird es in der
+        /// Datenbank aktualisiert.
+        /// </summary>
+        public taWord(string sFObjekt, de.obtenix.store.wObjekt oObjekt)
+        {
+            this.sFObjekt = sFObjekt;
+            this.oObjekt = oObjekt;
+            this.sFile = database.tdFunction.get_FileName(sFObjekt, ".doc");
+            this.Init_WordApplication();
+            this.WLApp.OpenFile(this.sFile);
+            ((Word.Application)this.WLApp.wapp).DocumentBeforeSave += new ApplicationEvents4_DocumentBeforeSaveEventHandler(this.taWord_DocumentBeforeSave_Open);
+        }
+        /// <summary>
+        /// Öffnet eine Kopie der Formularvorlage; beim Speichern kann sie bei der Akte sObjekt
+        /// hinterlegt werden.
+        /// </summary>
+        public void Init_Dokument(cFile oFile)
+        {
+            this.sFObjekt = oFile.sObjekt;
+            this.sFile = database.tdFunction.get_FileName(oFile.sObjekt, ".doc");
+            this.WLApp.OpenFile(this.sFile);
+            ((Word.Application)this.WLApp.wapp).DocumentBeforeSave += new ApplicationEvents4_DocumentBeforeSaveEventHandler(this.taWord_DocumentBeforeSave2);
+        }
+        /// <summary>
+        /// Startet Word mit einem neuen Dokument; beim Speichern kann es einem Kunden zugeordnet
+        /// werden.
+        /// </summary>
+        public void StartNewWord()
+        {
+            this.Init_WordApplication();
+            this.WLApp.NewDoc();
+            ((Word.Application)this.WLApp.wapp).DocumentBeforeSave += new ApplicationEvents4_DocumentBeforeSaveEventHandler(this.taWord_DocumentBeforeSave);
+        }
 
         private void taWord_DocumentBeforeSave2(Document Doc, ref bool SaveAsUI, ref bool Cancel)
         {
@@ -200,7 +234,7 @@ namespace de.obtenix.tools
 		public void set_Visbile(bool bVisible)
 		{
 			// Init_WordApplication must have run first, otherwise WLApp is null.
-			this.WLApp.wapp.Visible = bVisible;
+			this.WLApp.SetVisible(bVisible);
 		}
         //Formular bearbeiten
         public void Print(string sObjekt, string sFObjekt)

@@ -1,0 +1,208 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using de.obtenix.database;
+using de.obtenix.store;
+using de.obtenix.tools;
+using iAnywhere.Data.AsaClient;
+using Xunit;
+
+namespace deobtenix.Tests
+{
+	/// <summary>
+	/// The CRM's jobs that run without a window, through its own classes, on the local PostgreSQL
+	/// database "store" (base schema of 005_deobtenix/db loaded; taken to version 8 here as on the
+	/// first start). Forms need an X display: when none is set, an Xvfb is started for the run.
+	/// </summary>
+	public class CrmFixture : IDisposable
+	{
+		private Process _xvfb;
+
+		public CrmFixture()
+		{
+			if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DISPLAY")))
+			{
+				string sDisplay = ":" + (100 + Process.GetCurrentProcess().Id % 400);
+				_xvfb = Process.Start(new ProcessStartInfo("Xvfb", sDisplay + " -nolisten tcp") { UseShellExecute = false });
+				Thread.Sleep(1500);
+				Environment.SetEnvironmentVariable("DISPLAY", sDisplay);
+			}
+			tdSql oSql = new tdSql("127.0.0.1", "store", (int)tdSql.eDATENBANKTYP.iAnywhere, "store", "store");
+			oSql.sName = "store";
+			oSql.hServer = "1";
+			wMain.oSql = oSql;
+			wMain.oDbC = new cDbConnectorAsa();
+			wMain.oUser = new stUser();
+
+			// the schema at version 8, as the first start leaves it (wMain: wUpdate)
+			wMain.iDatabaseVersion = tdFunction.get_iDefault(wMain.sSystem, 2);
+			if (wMain.iDatabaseVersion == -1) wMain.iDatabaseVersion = 1;
+			wUpdate oUpdate = new wUpdate();
+			if (oUpdate.iAktuelleVersion > wMain.iDatabaseVersion) oUpdate.Update_Database();
+			oUpdate.Dispose();
+		}
+
+		/// <summary>
+		/// Runs SQL outside the program (no message box on errors).
+		/// </summary>
+		public void Exec(string sSql)
+		{
+			AsaConnection c = new AsaConnection(wMain.oSql.sDatabaseString);
+			c.Open();
+			try { new AsaCommand(sSql, c).ExecuteNonQuery(); }
+			finally { c.Close(); }
+		}
+
+		public void Dispose()
+		{
+			if (_xvfb != null && !_xvfb.HasExited) _xvfb.Kill();
+		}
+	}
+
+	[CollectionDefinition("crm")]
+	public class CrmCollection : ICollectionFixture<CrmFixture> { }
+
+	[Collection("crm")]
+	public class CrmTests
+	{
+		private readonly CrmFixture _db;
+
+		public CrmTests(CrmFixture db)
+		{
+			_db = db;
+		}
+
+		private static string NewName()
+		{
+			return "t" + Guid.NewGuid().ToString("N").Substring(0, 12);
+		}
+
+		[Fact]
+		public void FirstLoginWizard_CreatesUserWhoCanLogIn()
+		{
+			string sUser = NewName();
+			wFirstLogin oWizard = new wFirstLogin();
+			oWizard.tf_name.Text = "Erster";
+			oWizard.tf_vorname.Text = "Anna";
+			oWizard.tf_benutzer.Text = sUser;
+			oWizard.tf_kw.Text = "geheim";
+			oWizard.tf_kw2.Text = "geheim";
+
+			Assert.True(oWizard.Save_Benutzer());
+
+			stUser oUser = new stUser(tdFunction.get_Login_User(sUser, "geheim"));
+			oUser.SetDefaults();
+			Assert.Equal(16, oUser.sObjekt.Length);
+			Assert.Equal("Erster, Anna", oUser.sName);
+			Assert.Equal(1, tdFunction.get_ObjektTyp(oUser.sObjekt));
+		}
+
+		[Fact]
+		public void Login_WrongPasswordIsRefused()
+		{
+			string sUser = NewName();
+			string sObjekt = tdFunction.get_New_Id("0000", (int)taObjekte.eObjektTyp.iPerson);
+			tdFunction.Insert_Benutzer(sObjekt, sUser, "richtig");
+
+			Assert.Equal(sObjekt, tdFunction.get_Login_User(sUser, "richtig"));
+			Assert.Equal("", tdFunction.get_Login_User(sUser, "falsch"));
+			Assert.Equal("", tdFunction.get_Login_User(sUser, "richtig "));
+		}
+
+		[Fact]
+		public void Update_TakesVersion1SchemaToVersion8()
+		{
+			// back to the version-1 schema: what Update2..Update8 add is removed
+			_db.Exec("DROP TABLE IF EXISTS st_anwendung, st_objekt_zeit, st_objekt_zeitmonat, st_objekt_gehalt, st_objekt_urlaub, st_formular, st_formular_felder");
+			_db.Exec("ALTER TABLE st_objekt DROP COLUMN IF EXISTS sGruppenRechte");
+			_db.Exec("ALTER TABLE st_emails DROP COLUMN IF EXISTS sMailFrom");
+			_db.Exec("DELETE FROM st_defaults WHERE sObjekt = '" + wMain.sSystem + "' AND iId = 2");
+
+			// as wMain does it on start
+			wMain.iDatabaseVersion = tdFunction.get_iDefault(wMain.sSystem, 2);
+			Assert.Equal(-1, wMain.iDatabaseVersion);
+			wMain.iDatabaseVersion = 1;
+			wUpdate oUpdate = new wUpdate();
+			oUpdate.Update_Database();
+			oUpdate.Dispose();
+
+			Assert.Equal(8, wMain.iDatabaseVersion);
+			Assert.Equal(8, tdFunction.get_iDefault(wMain.sSystem, 2));
+			_db.Exec("SELECT sMailFrom FROM st_emails");
+			_db.Exec("SELECT sGruppenRechte FROM st_objekt");
+			_db.Exec("SELECT sObjekt, sGruppe, sVariable, iPos, sTabelle, sSpalte, sName FROM st_formular_felder");
+		}
+
+		[Fact]
+		public void DatabaseSettings_AddListAndDeleteConnection()
+		{
+			// wDatabase writes beside the program (here the test host); the file found there is put back
+			string sPath = Application.StartupPath + "\\database.xml";
+			byte[] bAlt = File.Exists(sPath) ? File.ReadAllBytes(sPath) : null;
+			ArrayList alSaved = wMain.alDb;
+			try
+			{
+				wMain.alDb = new ArrayList();
+				wMain.alDb.Add(new tdSql("127.0.0.1", "store", 5, "store", "store"));
+				((tdSql)wMain.alDb[0]).sName = "store";
+				tdSql oNeu = new tdSql("127.0.0.1", "archiv", 5, "archiv", "archiv");
+				oNeu.sName = "archiv";
+				oNeu.hServer = "2";
+				Assert.True(tdFunction.TestDatabase((tdSql)wMain.alDb[0]));
+				Assert.False(tdFunction.TestDatabase(oNeu));
+
+				wDatabase oDatabase = new wDatabase();
+				wMain.alDb.Add(oNeu);
+				oDatabase.Save_Connections();
+				oDatabase.Init_Table();
+				Assert.Equal(new[] { "archiv", "store" }, ReadNames(sPath));
+
+				wMain.alDb.RemoveAt(0);
+				oDatabase.Save_Connections();
+				Assert.Equal(new[] { "store" }, ReadNames(sPath));
+			}
+			finally
+			{
+				wMain.alDb = alSaved;
+				if (bAlt != null) File.WriteAllBytes(sPath, bAlt);
+				else File.Delete(sPath);
+			}
+		}
+
+		/// <summary>
+		/// database.xml read back as wMain reads it on start
+		/// </summary>
+		private static string[] ReadNames(string sPath)
+		{
+			DataSet oDS = new DataSet();
+			oDS.ReadXml(sPath);
+			ArrayList al = new ArrayList();
+			foreach (DataRow dRow in oDS.Tables[0].Rows)
+			{
+				tdSql oDb = new tdSql();
+				oDb.iDatenbankTyp = Convert.ToInt32(dRow["iDatenbankTyp"].ToString().Trim());
+				oDb.sName = dRow["sName"].ToString().Trim();
+				al.Add(oDb);
+			}
+			al.Sort();
+			string[] s = new string[al.Count];
+			for (int i = 0; i < s.Length; i++) s[i] = ((tdSql)al[i]).sName;
+			return s;
+		}
+
+		[Fact]
+		public void KeyDialog_RefusesWrongKey()
+		{
+			string sSerial = wMain.sSerial;
+			wKeyCode oKey = new wKeyCode();
+
+			Assert.False(oKey.Set_Key("ABCD-EFGH-IJKL-MNOP"));
+			Assert.False(oKey.Set_Key("kein Schlüssel"));
+			Assert.Equal(sSerial, wMain.sSerial);
+		}
+	}
+}

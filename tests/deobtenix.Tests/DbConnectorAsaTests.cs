@@ -1,0 +1,44 @@
+using System;
+using System.IO;
+using de.obtenix.database;
+using de.obtenix.store;
+using de.obtenix.tools;
+using Xunit;
+
+namespace deobtenix.Tests
+{
+	/// <summary>
+	/// cDbConnectorAsa on the PostgreSQL stand-in of the SQL Anywhere client (stubs/iAnywhere.Data.AsaClient).
+	/// </summary>
+	[Collection("crm")]
+	public class DbConnectorAsaTests
+	{
+		[Fact]
+		public void NewId_CountsUpPerServerAndType()
+		{
+			string s1 = wMain.oDbC.get_New_ID("0000", (int)taObjekte.eObjektTyp.iText);
+			string s2 = wMain.oDbC.get_New_ID("0000", (int)taObjekte.eObjektTyp.iText);
+
+			// UO + 7 hex digits counter + server 1 ("001") + type 8 ("08")
+			Assert.Equal(16, s1.Length);
+			Assert.EndsWith("00108", s1);
+			Assert.StartsWith("0000", s1);
+			Assert.Equal(Convert.ToInt32(s1.Substring(4, 7), 16) + 1, Convert.ToInt32(s2.Substring(4, 7), 16));
+		}
+
+		[Fact]
+		public void StoredFile_ComesBackUnchanged()
+		{
+			string sFile = Path.GetTempFileName();
+			byte[] data = { 0, 1, 2, 250, 255, 39, 63 };
+			File.WriteAllBytes(sFile, data);
+
+			cFile oFile = tdFunction.Insert_File(sFile);
+			string sBack = tdFunction.Write_File(oFile.sObjekt, ".bin");
+
+			Assert.Equal(data, File.ReadAllBytes(sBack));
+			File.Delete(sFile);
+			File.Delete(sBack);
+		}
+	}
+}
