@@ -18,11 +18,13 @@ namespace deobtenix.Tests
 	[Collection("crm")]
 	public class EmailTests : IDisposable
 	{
+		private readonly CrmFixture _db;
 		private readonly stUser _oUserSaved = wMain.oUser;
 		private readonly CultureInfo _oCultureSaved = Thread.CurrentThread.CurrentCulture;
 
 		public EmailTests(CrmFixture db)
 		{
+			_db = db;
 			// the program's dates (taSmall.AktDateTime12) are read in German form, as the start script runs it
 			Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
 			// as wUpdate's version 8 leaves st_emails (the fixture's database may still be version 1)
@@ -33,6 +35,10 @@ namespace deobtenix.Tests
 
 		public void Dispose()
 		{
+			string sUser = wMain.oUser.sObjekt;
+			_db.Exec("DELETE FROM st_emails_user WHERE sObjekt IN (SELECT sObjekt FROM st_emails WHERE sBObjekt = '" + sUser + "')");
+			_db.Exec("DELETE FROM st_emails WHERE sBObjekt = '" + sUser + "'");
+			_db.Exec("DELETE FROM st_emails_konten WHERE sObjekt = '" + sUser + "'");
 			wMain.oUser = _oUserSaved;
 			Thread.CurrentThread.CurrentCulture = _oCultureSaved;
 		}

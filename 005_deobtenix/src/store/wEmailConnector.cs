@@ -80,8 +80,9 @@ namespace de.obtenix.store
 		}
 
 		/// <summary>
-		/// Sendet die Mails im Postausgang des Kontos (Fach = Kontoname) und legt jede gesendete
-		/// unter "Gesendet" ab; iAnzahl zählt sie, auch wenn danach ein Fehler kommt.
+		/// Sendet die Mails im Postausgang des Kontos (Fach = Kontoname), jede über eine eigene
+		/// SMTP-Verbindung, und legt jede gesendete unter "Gesendet" ab; iAnzahl zählt sie. Eine
+		/// Mail, die der Server ablehnt, bleibt im Postausgang; die Fehler kommen am Ende gesammelt.
 		/// </summary>
 		public static void Senden(cKonto oKonto, ref int iAnzahl)
 		{
@@ -90,41 +91,53 @@ namespace de.obtenix.store
 			{
 				return;
 			}
-			SMTP oSmtp = new SMTP(oKonto.sSmtp);
-			oSmtp.SMTPServers[0].Port = oKonto.iSmtpPort;
-			if (oKonto.iAuth == 1)
+			string sFehler = "";
+			foreach (cEmail oEmail in alEmails)
 			{
-				oSmtp.SMTPServers[0].Account = oKonto.sBenutzer;
-				oSmtp.SMTPServers[0].Password = oKonto.sKennwort;
-				oSmtp.SMTPServers[0].AuthMode = SMTPAuthMode.Login;
-			}
-			oSmtp.Connect();
-			try
-			{
-				foreach (cEmail oEmail in alEmails)
+				EmailMessage oMessage = new EmailMessage();
+				oMessage.From.Email = oKonto.sAdresse;
+				oMessage.From.Name = oKonto.sSendeName;
+				oMessage.Recipients = taSmall.get_Recipients(oEmail.sObjekt);
+				oMessage.Subject = oEmail.sTitel;
+				oMessage.BodyParts.Add(oEmail.sInhalt, BodyPartFormat.Plain);
+				if (oEmail.sHTML.Length > 0)
 				{
-					EmailMessage oMessage = new EmailMessage();
-					oMessage.From.Email = oKonto.sAdresse;
-					oMessage.From.Name = oKonto.sSendeName;
-					oMessage.Recipients = taSmall.get_Recipients(oEmail.sObjekt);
-					oMessage.Subject = oEmail.sTitel;
-					oMessage.BodyParts.Add(oEmail.sInhalt, BodyPartFormat.Plain);
-					if (oEmail.sHTML.Length > 0)
+					oMessage.BodyParts.Add(oEmail.sHTML, BodyPartFormat.HTML);
+				}
+				foreach (cFile oFile in tdFunction.get_File_Desc_Owner(oEmail.sObjekt))
+				{
+					oMessage.Attachments.Add(new Attachment(new MemoryStream(tdFunction.get_File(oFile.sObjekt)), oFile.sName));
+				}
+				SMTP oSmtp = new SMTP(oKonto.sSmtp);
+				oSmtp.SMTPServers[0].Port = oKonto.iSmtpPort;
+				if (oKonto.iAuth == 1)
+				{
+					oSmtp.SMTPServers[0].Account = oKonto.sBenutzer;
+					oSmtp.SMTPServers[0].Password = oKonto.sKennwort;
+					oSmtp.SMTPServers[0].AuthMode = SMTPAuthMode.Login;
+				}
+				try
+				{
+					oSmtp.Connect();
+					try
 					{
-						oMessage.BodyParts.Add(oEmail.sHTML, BodyPartFormat.HTML);
+						oSmtp.Send(oMessage);
 					}
-					foreach (cFile oFile in tdFunction.get_File_Desc_Owner(oEmail.sObjekt))
+					finally
 					{
-						oMessage.Attachments.Add(new Attachment(new MemoryStream(tdFunction.get_File(oFile.sObjekt)), oFile.sName));
+						oSmtp.Disconnect();
 					}
-					oSmtp.Send(oMessage);
 					tdFunction.Update_Emails_Send(oEmail.sObjekt);
 					iAnzahl++;
 				}
+				catch (Exception e)
+				{
+					sFehler += "\n" + oEmail.sTitel + ": " + e.Message;
+				}
 			}
-			finally
+			if (sFehler.Length > 0)
 			{
-				oSmtp.Disconnect();
+				throw new Exception("nicht gesendet:" + sFehler);
 			}
 		}
 

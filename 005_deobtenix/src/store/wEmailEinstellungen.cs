@@ -39,8 +39,8 @@ namespace de.obtenix.store
 		}
 
 		/// <summary>
-		/// Füllt die Liste mit den Konten des Benutzers und wählt das Konto sName; ohne Treffer
-		/// bleibt die Eingabe leer für ein neues Konto.
+		/// Füllt die Liste mit den Konten des Benutzers und wählt das Konto sName (ohne Namen das
+		/// erste); ohne Konto bleibt die Eingabe leer für ein neues.
 		/// </summary>
 		private void Init_Konten(string sName)
 		{
@@ -52,6 +52,10 @@ namespace de.obtenix.store
 				{
 					lb_konten.SelectedIndex = i;
 				}
+			}
+			if (lb_konten.SelectedIndex < 0 && sName.Length == 0 && lb_konten.Items.Count > 0)
+			{
+				lb_konten.SelectedIndex = 0;
 			}
 			if (lb_konten.SelectedIndex < 0)
 			{
@@ -202,17 +206,17 @@ namespace de.obtenix.store
 			// 
 			// cb_auth
 			// 
-			this.cb_auth.Location = new System.Drawing.Point(280, 262);
+			this.cb_auth.Location = new System.Drawing.Point(176, 262);
 			this.cb_auth.Name = "cb_auth";
-			this.cb_auth.Size = new System.Drawing.Size(200, 20);
+			this.cb_auth.Size = new System.Drawing.Size(304, 20);
 			this.cb_auth.TabIndex = 10;
 			this.cb_auth.Text = "SMTP-Anmeldung (AUTH LOGIN)";
 			// 
 			// cb_standard
 			// 
-			this.cb_standard.Location = new System.Drawing.Point(280, 284);
+			this.cb_standard.Location = new System.Drawing.Point(176, 284);
 			this.cb_standard.Name = "cb_standard";
-			this.cb_standard.Size = new System.Drawing.Size(200, 20);
+			this.cb_standard.Size = new System.Drawing.Size(304, 20);
 			this.cb_standard.TabIndex = 11;
 			this.cb_standard.Text = "Standardkonto";
 			// 

@@ -353,9 +353,9 @@ namespace de.obtenix.store
 		private void buttonWithStyle5_Click(object sender, System.EventArgs e)
 		{
 			cancel = false;
-			// Hide leaves the form undisposed, so the caller can still read tb_vorschau and
-			// cancel.
-			Hide();
+			// Ends ShowDialog and leaves the form undisposed, so the caller can still read
+			// tb_vorschau and cancel (Hide would leave the other windows disabled under Mono).
+			DialogResult = DialogResult.OK;
 		}
 
 		private void wEmailVorschau_Resize(object sender, System.EventArgs e)
