@@ -80,7 +80,7 @@ namespace PELBEZA.MemberWeb.admin
 			rightmember.Delete(ViewState["RightID"]);
 			foreach(System.Web.UI.WebControls.ListItem item in lstHasRight.Items)
 				rightmember.Add(ViewState["RightID"],item.Value);
-			Response.Redirect("rights.aspx");
+			Response.Redirect("Rights.aspx");
 		}
 	}
 }
