@@ -55,9 +55,22 @@ namespace Crownwood.DotNetMagic.Controls
 			}
 		}
 
-		internal void SetSelected(bool value) { _selected = value; }
+		internal void SetSelected(bool value) { _enterDue = value && (_enterDue || !_selected); _selected = value; }
 
 		internal void RaiseEnter() { OnEnter(EventArgs.Empty); }
+
+		// Enter tells that the page was entered: once each time it becomes the shown page, not each
+		// time the focus comes back into it (Mono moves the focus out and in again, e.g. for a
+		// combo box's drop-down list).
+		private bool _enterDue;
+
+		protected override void OnEnter(EventArgs e)
+		{
+			if (!_enterDue)
+				return;
+			_enterDue = false;
+			base.OnEnter(e);
+		}
 
 		public string Title
 		{

@@ -35,9 +35,31 @@ namespace Word
 			_documents = new Documents(this);
 		}
 
-		public bool Visible { get; set; }
+		private bool _visible;
+		private WdWindowState _windowState;
 
-		public WdWindowState WindowState { get; set; }
+		/// <summary>
+		/// A visible application shows each of its documents in a window (Fenster.cs).
+		/// </summary>
+		public bool Visible
+		{
+			get { return _visible; }
+			set
+			{
+				_visible = value;
+				foreach (Document d in _documents.Items) d.ShowWindow(value);
+			}
+		}
+
+		public WdWindowState WindowState
+		{
+			get { return _windowState; }
+			set
+			{
+				_windowState = value;
+				foreach (Document d in _documents.Items) d.SetWindowState(value);
+			}
+		}
 
 		public Documents Documents
 		{
@@ -120,6 +142,7 @@ namespace Word
 		{
 			Items.Add(d);
 			_app.Active = d;
+			if (_app.Visible) d.ShowWindow(true);
 			return d;
 		}
 
@@ -169,13 +192,25 @@ namespace Word
 		internal readonly Selection Selection;
 		internal string FullName = "";
 
+		private Fenster _window;
+
 		internal Document(Application app, string[] lines)
 		{
 			_app = app;
 			Selection = new Selection(this);
 			bool own = lines.Length > 0 && lines[0] == Header;
+			Load(lines, own ? 1 : 0, own);
+		}
+
+		/// <summary>
+		/// Reads the lines from first on as the document's content (own: in the file format, escaped).
+		/// </summary>
+		internal void Load(string[] lines, int first, bool own)
+		{
+			Blocks.Clear();
+			Selection.SelectAll();
 			Table table = null;
-			for (int i = own ? 1 : 0; i < lines.Length; i++)
+			for (int i = first; i < lines.Length; i++)
 			{
 				string line = lines[i];
 				if (own && line.StartsWith("#Bild "))
@@ -337,11 +372,69 @@ namespace Word
 				Save();
 			}
 			_app.Documents.Remove(this);
+			Fenster w = _window;
+			_window = null;
+			if (w != null && !w.IsDisposed) w.Close();
+		}
+
+		internal void WindowClosed()
+		{
+			_window = null;
+			_app.Documents.Remove(this);
+		}
+
+		/// <summary>
+		/// Save from the window: a document without a file asks for one after DocumentBeforeSave.
+		/// </summary>
+		internal void SaveFromWindow(Fenster owner)
+		{
+			if (_app.BeforeSave(this, FullName.Length == 0)) return;
+			if (FullName.Length == 0)
+			{
+				System.Windows.Forms.SaveFileDialog dlg = new System.Windows.Forms.SaveFileDialog();
+				dlg.Filter = "Word-Dokument (*.doc)|*.doc";
+				if (dlg.ShowDialog(owner) != System.Windows.Forms.DialogResult.OK) return;
+				FullName = Path.GetFullPath(dlg.FileName);
+			}
+			Write(FullName);
+		}
+
+		internal void ShowWindow(bool show)
+		{
+			if (show && (_window == null || _window.IsDisposed)) _window = new Fenster(this);
+			if (_window != null && !_window.IsDisposed) _window.Visible = show;
+		}
+
+		internal void SetWindowState(WdWindowState state)
+		{
+			if (_window != null && !_window.IsDisposed)
+			{
+				_window.WindowState = state == WdWindowState.wdWindowStateMinimize ? System.Windows.Forms.FormWindowState.Minimized : state == WdWindowState.wdWindowStateMaximize ? System.Windows.Forms.FormWindowState.Maximized : System.Windows.Forms.FormWindowState.Normal;
+			}
 		}
 
 		private void Write(string path)
 		{
-			StringBuilder sb = new StringBuilder(Header).Append('\n');
+			StringBuilder sb = new StringBuilder(Header).Append('\n').Append(Body());
+			// Only pictures still shown in the text are kept.
+			foreach (Match m in PictureToken.Matches(Text))
+			{
+				int n = int.Parse(m.Groups[1].Value);
+				Picture p;
+				if (Pictures.TryGetValue(n, out p))
+				{
+					sb.Append("#Bild ").Append(n).Append(' ').Append(Escape(p.Name).Replace(" ", "\\s")).Append(' ').Append(p.Data).Append('\n');
+				}
+			}
+			File.WriteAllText(path, sb.ToString(), new UTF8Encoding(false));
+		}
+
+		/// <summary>
+		/// Paragraphs and table rows as the file holds them, one a line.
+		/// </summary>
+		internal string Body()
+		{
+			StringBuilder sb = new StringBuilder();
 			foreach (object b in Blocks)
 			{
 				Table t = b as Table;
@@ -357,17 +450,7 @@ namespace Word
 					sb.Append('\n');
 				}
 			}
-			// Only pictures still shown in the text are kept.
-			foreach (Match m in PictureToken.Matches(Text))
-			{
-				int n = int.Parse(m.Groups[1].Value);
-				Picture p;
-				if (Pictures.TryGetValue(n, out p))
-				{
-					sb.Append("#Bild ").Append(n).Append(' ').Append(Escape(p.Name).Replace(" ", "\\s")).Append(' ').Append(p.Data).Append('\n');
-				}
-			}
-			File.WriteAllText(path, sb.ToString(), new UTF8Encoding(false));
+			return sb.ToString();
 		}
 
 		private static string Escape(string s)

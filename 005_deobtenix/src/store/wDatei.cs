@@ -99,7 +99,9 @@ namespace de.obtenix.store
 			// trNodes
 			// 
 			this.trNodes.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.trNodes.Location = new System.Drawing.Point(3, 16);
 			this.trNodes.Name = "trNodes";
+			this.trNodes.Size = new System.Drawing.Size(346, 141);
 			this.trNodes.TabIndex = 3;
 			// 
 			// bt_speichern

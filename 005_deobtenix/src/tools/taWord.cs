@@ -130,8 +130,9 @@ namespace de.obtenix.tools
                     oDatei.Dispose();
                 }
 
-                // This runs whether or not the document was filed.
-                this.oFormularBox.Hide();
+                // This runs whether or not the document was filed. Close ends the modal box as
+                // Hide does on .NET; a box only hidden leaves the other windows disabled on Mono.
+                this.oFormularBox.Close();
 
             }
             catch (System.Exception exc)
