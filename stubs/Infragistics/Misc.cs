@@ -37,6 +37,8 @@ namespace Infragistics.Win.Misc
 	/// <summary>The panel that holds an expandable group box's controls.</summary>
 	public class UltraExpandableGroupBoxPanel : Panel
 	{
+		// the panel always fills its group box's content area, also when the designer left it collapsed off-screen
+		public UltraExpandableGroupBoxPanel() { Dock = DockStyle.Fill; }
 	}
 
 	/// <summary>A GroupBox whose header collapses it to its caption and expands it back to ExpandedSize.</summary>

@@ -33,6 +33,8 @@ namespace SourceLibrary.Utility
 		{
 			ProcessStartInfo psi = new ProcessStartInfo(p_File);
 			psi.UseShellExecute = true;
+			// Mono's shell execute runs no opener for a plain file: the desktop's is xdg-open
+			if (Environment.OSVersion.Platform == PlatformID.Unix) psi = new ProcessStartInfo("xdg-open", "\"" + p_File + "\"");
 			Process.Start(psi);
 		}
 	}

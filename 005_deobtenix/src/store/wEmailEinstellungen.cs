@@ -8,7 +8,8 @@ namespace de.obtenix.store
 {
 	/// <summary>
 	/// E-Mail-Einstellungen: die Konten des Benutzers (st_emails_konten). Das Standardkonto
-	/// (Typ 2) wählt die neue Mail vor, die übrigen haben Typ 1.
+	/// (Typ 2) wählt die neue Mail vor, die übrigen haben Typ 1. Dazu die Signatur des Benutzers
+	/// (st_defaults Id 3), die "Signatur" in der Mail einfügt.
 	/// </summary>
 	public class wEmailEinstellungen : System.Windows.Forms.Form
 	{
@@ -29,6 +30,7 @@ namespace de.obtenix.store
 		private System.Windows.Forms.TextBox tf_smtpport;
 		private System.Windows.Forms.CheckBox cb_auth;
 		private System.Windows.Forms.CheckBox cb_standard;
+		private System.Windows.Forms.TextBox tf_signatur;
 
 		private string sAltName = "";
 
@@ -36,6 +38,7 @@ namespace de.obtenix.store
 		{
 			InitializeComponent();
 			Init_Konten("");
+			tf_signatur.Text = tdFunction.get_sDefault(wMain.oUser.sObjekt, (int)taObjekte.eDefault.iSignatur);
 		}
 
 		/// <summary>
@@ -97,6 +100,8 @@ namespace de.obtenix.store
 
 		private void bt_speichern_Click(object sender, EventArgs e)
 		{
+			tdFunction.Delete_Default(wMain.oUser.sObjekt, (int)taObjekte.eDefault.iSignatur);
+			tdFunction.Insert_Defaults(wMain.oUser.sObjekt, (int)taObjekte.eDefault.iSignatur, tf_signatur.Text);
 			string sName = tf_name.Text.Trim();
 			int iPopPort;
 			int iSmtpPort;
@@ -167,6 +172,7 @@ namespace de.obtenix.store
 			this.tf_smtpport = new System.Windows.Forms.TextBox();
 			this.cb_auth = new System.Windows.Forms.CheckBox();
 			this.cb_standard = new System.Windows.Forms.CheckBox();
+			this.tf_signatur = new System.Windows.Forms.TextBox();
 			this.SuspendLayout();
 			// 
 			// label1
@@ -220,46 +226,56 @@ namespace de.obtenix.store
 			this.cb_standard.TabIndex = 11;
 			this.cb_standard.Text = "Standardkonto";
 			// 
+			// tf_signatur
+			// 
+			Add_Label("Signatur", 310).Location = new System.Drawing.Point(8, 313);
+			this.tf_signatur.Location = new System.Drawing.Point(8, 332);
+			this.tf_signatur.Multiline = true;
+			this.tf_signatur.Name = "tf_signatur";
+			this.tf_signatur.Size = new System.Drawing.Size(472, 56);
+			this.tf_signatur.TabIndex = 12;
+			// 
 			// bt_neu
 			// 
-			this.bt_neu.Location = new System.Drawing.Point(8, 316);
+			this.bt_neu.Location = new System.Drawing.Point(8, 396);
 			this.bt_neu.Name = "bt_neu";
 			this.bt_neu.Size = new System.Drawing.Size(80, 24);
-			this.bt_neu.TabIndex = 12;
+			this.bt_neu.TabIndex = 13;
 			this.bt_neu.Text = "Neu";
 			this.bt_neu.Click += new System.EventHandler(this.bt_neu_Click);
 			// 
 			// bt_loeschen
 			// 
-			this.bt_loeschen.Location = new System.Drawing.Point(96, 316);
+			this.bt_loeschen.Location = new System.Drawing.Point(96, 396);
 			this.bt_loeschen.Name = "bt_loeschen";
 			this.bt_loeschen.Size = new System.Drawing.Size(80, 24);
-			this.bt_loeschen.TabIndex = 13;
+			this.bt_loeschen.TabIndex = 14;
 			this.bt_loeschen.Text = "Löschen";
 			this.bt_loeschen.Click += new System.EventHandler(this.bt_loeschen_Click);
 			// 
 			// bt_speichern
 			// 
-			this.bt_speichern.Location = new System.Drawing.Point(312, 316);
+			this.bt_speichern.Location = new System.Drawing.Point(312, 396);
 			this.bt_speichern.Name = "bt_speichern";
 			this.bt_speichern.Size = new System.Drawing.Size(80, 24);
-			this.bt_speichern.TabIndex = 14;
+			this.bt_speichern.TabIndex = 15;
 			this.bt_speichern.Text = "Speichern";
 			this.bt_speichern.Click += new System.EventHandler(this.bt_speichern_Click);
 			// 
 			// bt_schliessen
 			// 
 			this.bt_schliessen.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.bt_schliessen.Location = new System.Drawing.Point(400, 316);
+			this.bt_schliessen.Location = new System.Drawing.Point(400, 396);
 			this.bt_schliessen.Name = "bt_schliessen";
 			this.bt_schliessen.Size = new System.Drawing.Size(80, 24);
-			this.bt_schliessen.TabIndex = 15;
+			this.bt_schliessen.TabIndex = 16;
 			this.bt_schliessen.Text = "Schließen";
 			// 
 			// wEmailEinstellungen
 			// 
 			this.CancelButton = this.bt_schliessen;
-			this.ClientSize = new System.Drawing.Size(488, 348);
+			this.ClientSize = new System.Drawing.Size(488, 428);
+			this.Controls.Add(this.tf_signatur);
 			this.Controls.Add(this.cb_standard);
 			this.Controls.Add(this.cb_auth);
 			this.Controls.Add(this.bt_speichern);
