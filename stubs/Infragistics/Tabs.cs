@@ -107,8 +107,11 @@ namespace Infragistics.Win.UltraWinTabControl
 				if (same) return;
 				TabPage sel = base.SelectedTab;
 				SuspendLayout();
-				TabPages.Clear();
-				foreach (TabPage p in want) TabPages.Add(p);
+				// only the pages that differ are taken out or put in: clearing all would take out the page
+				// holding the focus, and Mono's TabControl then fails on its stale selected index
+				for (int i = TabPages.Count - 1; i >= 0; i--) if (!want.Contains(TabPages[i])) TabPages.RemoveAt(i);
+				for (int i = 0; i < want.Count; i++)
+					if (i >= TabPages.Count || TabPages[i] != want[i]) { if (TabPages.Contains((TabPage)want[i])) TabPages.Remove((TabPage)want[i]); TabPages.Insert(i, (TabPage)want[i]); }
 				if (sel != null && want.Contains(sel)) base.SelectedTab = sel;
 				ResumeLayout();
 			}

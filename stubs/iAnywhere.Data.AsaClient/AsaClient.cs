@@ -124,6 +124,10 @@ namespace iAnywhere.Data.AsaClient
 				sb.Append(c);
 			}
 			cmd.CommandText = sb.ToString();
+			// SQL Anywhere cuts a string longer than its column (string_rtruncation off); PostgreSQL refuses it,
+			// so the columns the program itself creates are made unbounded.
+			if (Regex.IsMatch(sql, @"^\s*(CREATE|ALTER)\s+TABLE", RegexOptions.IgnoreCase))
+				cmd.CommandText = Regex.Replace(cmd.CommandText, @"VARCHAR\s*\(\s*\d+\s*\)", "VARCHAR", RegexOptions.IgnoreCase);
 			return cmd;
 		}
 

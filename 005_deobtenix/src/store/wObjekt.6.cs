@@ -56,7 +56,8 @@ namespace de.obtenix.store {
           }
           if(bShoudDispose) {
             Dispose();
-          } else if(bHide) Hide();
+          } else if(bHide && Modal) Close(); // Hide would leave the other windows disabled on Mono
+          else if(bHide) Hide();
         }
       } else if(iObjektTyp==2) {
         Save_Firma();

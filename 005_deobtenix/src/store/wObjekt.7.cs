@@ -291,8 +291,8 @@ namespace de.obtenix.store
 			string urlaube = (string)nm_money_urlaub.Tag;
 			// Only the current year's entry is replaced or added.
 			urlaube = taSmall.Add_Piece(urlaube, DateTime.Now.Year.ToString(), nm_money_urlaub.Value.ToString(), '#', ':', 1);
-			// Convert.ToInt32 throws if the current holiday field is not a whole number.
-			tdFunction.Insert_Objekt_Gehalt(sObjekt, tf_money_gehalt.Text, iStdStatus, urlaube, nm_money_sim.Value.ToString(), nm_money_siw.Value.ToString(), System.Convert.ToInt32(nm_money_atw.Value), tf_money_aktStd.Text, System.Convert.ToInt32(tf_money_aktUrlaub.Text));
+			// The remaining holiday, shown with one decimal by Load_Urlaub, is stored as a whole number.
+			tdFunction.Insert_Objekt_Gehalt(sObjekt, tf_money_gehalt.Text, iStdStatus, urlaube, nm_money_sim.Value.ToString(), nm_money_siw.Value.ToString(), System.Convert.ToInt32(nm_money_atw.Value), tf_money_aktStd.Text, System.Convert.ToInt32(System.Convert.ToDecimal(tf_money_aktUrlaub.Text)));
 		}
 		
 		private void Load_Bank() {

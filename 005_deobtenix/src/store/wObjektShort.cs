@@ -456,8 +456,9 @@ namespace de.obtenix.store
 					}
 
 					// The dialog hides whether or not the save succeeded. Callers read sObjekt
-					// afterwards to tell which happened.
-					this.Hide();
+					// afterwards to tell which happened. Close only hides the modal dialog; Hide would leave
+					// the other windows disabled on Mono.
+					this.Close();
 					break;
 			}
 		}

@@ -150,6 +150,11 @@ namespace de.obtenix.store
                 }
                 base.Dispose(disposing);
             }
+            else if (Modal)
+            {
+                // Hiding a modal dialog ends it on Mono too, but leaves the other windows disabled
+                this.Close();
+            }
             else
             {
                 this.Hide();

@@ -103,8 +103,9 @@ namespace de.obtenix.store
 				iKey =  System.Convert.ToInt32(trNode.SelectedNodes[0].Key);
 				sFullPath = trNode.SelectedNodes[0].FullPath;
 
-				// Hide rather than close, so the caller can still read iKey and sFullPath.
-				base.Hide();
+				// Close only hides a modal dialog, so the caller can still read iKey and sFullPath;
+				// Hide would leave the other windows disabled on Mono.
+				base.Close();
 			}
 			catch (Exception)
 			{
