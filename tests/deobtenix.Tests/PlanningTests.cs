@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Threading;
 using System.Windows.Forms;
@@ -173,9 +174,9 @@ namespace deobtenix.Tests
 			}
 		}
 
-		private static ArrayList ObjekteVon(ArrayList alWV)
+		private static List<string> ObjekteVon(ArrayList alWV)
 		{
-			ArrayList al = new ArrayList();
+			List<string> al = new List<string>();
 			foreach (cWiedervorlage o in alWV) al.Add(o.sObjekt);
 			return al;
 		}
@@ -215,6 +216,38 @@ namespace deobtenix.Tests
 		}
 
 		[Fact]
+		public void Arbeitszeit_DaysAddUpToTheMonth()
+		{
+			string sMA = NewEmployee("Stunden");
+			tdFunction.Insert_ZeitErfassung(sMA, "20250311", "0800", "1200", "0000", "0400");
+			tdFunction.Insert_ZeitErfassung(sMA, "20250312", "0800", "1615", "0030", "0745");
+			tdFunction.Update_ZeitMonat(sMA, "20250311", "160");
+
+			ArrayList alTage = tdFunction.get_Objekt_ZeitMonat(sMA, "20250301");
+			Assert.Equal(2, alTage.Count);
+			cStdMonat oMonat = tdFunction.get_Objekt_Monat(sMA, "20250301");
+			Assert.Equal("11:45", oMonat.sZeitStdMin);
+			Assert.Equal("160", oMonat.sVorgabe);
+
+			tdFunction.Delete_ZeitErfassung(sMA, "20250312", "0800", "1615");
+			tdFunction.Update_ZeitMonat(sMA, "20250312", "160");
+			Assert.Equal("4:00", tdFunction.get_Objekt_Monat(sMA, "20250301").sZeitStdMin);
+		}
+
+		[Fact]
+		public void Gehalt_SavedAndVacationLeftUpdated()
+		{
+			string sMA = NewEmployee("Gehalt");
+			tdFunction.Insert_Objekt_Gehalt(sMA, "3500", 1, "2025#30", "160", "40", 5, "0", 30);
+			tdFunction.Update_Objekt_Gehalt_AktUrlaub(sMA, 22);
+
+			System.Data.DataRow dr = tdFunction.get_Objekt_Gehalt(sMA).Tables[0].Rows[0];
+			Assert.Equal("3500", dr["sGehalt"].ToString().Trim());
+			Assert.Equal(5, (int)dr["iATW"]);
+			Assert.Equal(22, (int)dr["iAktUrlaub"]);
+		}
+
+		[Fact]
 		public void ComboDefault_ValueAddedAndDeleted()
 		{
 			string sWert = "Saal " + Guid.NewGuid().ToString("N").Substring(0, 8);
@@ -226,9 +259,9 @@ namespace deobtenix.Tests
 			Assert.DoesNotContain(sWert, Texte(tdFunction.get_Combo_Defaults(iOrt, new ComboBox())));
 		}
 
-		private static ArrayList Texte(ComboBox cb)
+		private static List<string> Texte(ComboBox cb)
 		{
-			ArrayList al = new ArrayList();
+			List<string> al = new List<string>();
 			foreach (object o in cb.Items) al.Add(o.ToString());
 			return al;
 		}

@@ -305,6 +305,7 @@ namespace de.obtenix.database
 					DataRow dr = ds.Tables[i].Rows[j];
 					oFile.sName = dr["sName"].ToString().Trim();
 					oFile.sExtension = dr["sExtension"].ToString().Trim();
+					oFile.sSize = dr["sSize"].ToString().Trim();
 					oFile.sObjekt = dr["sFObjekt"].ToString().Trim();
 					al.Add(oFile);
 				}

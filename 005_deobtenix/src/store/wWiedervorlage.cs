@@ -1033,7 +1033,7 @@ namespace de.obtenix.store
 			oMain.Load_Berichte();
 			wMain.oTimeM.Load_WV();
 			wMain.oTimeM.Load_Berichte();
-			this.Dispose();
+			this.Close();
 		}
 
 		private void pb_status_ValueChanged(object sender, System.EventArgs e)
