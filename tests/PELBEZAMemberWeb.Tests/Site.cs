@@ -71,7 +71,7 @@ namespace PELBEZAMemberWeb.Tests
 				var opt = Regex.Match(m.Groups[2].Value, @"<option[^>]*selected[^>]*>"); if (!opt.Success) opt = Regex.Match(m.Groups[2].Value, @"<option[^>]*>");
 				if (opt.Success) f.Add(new KeyValuePair<string, string>(m.Groups[1].Value, Attr(opt.Value, "value")));
 			}
-			foreach (Match m in Regex.Matches(page.Body, @"<textarea[^>]*name=""([^""]+)""[^>]*>(.*?)</textarea>", RegexOptions.Singleline))
+			foreach (Match m in Regex.Matches(page.Body, @"<textarea[^>]*name=""([^""]+)""[^>]*>(?:\r?\n)?(.*?)</textarea>", RegexOptions.Singleline))
 				f.Add(new KeyValuePair<string, string>(m.Groups[1].Value, WebUtility.HtmlDecode(m.Groups[2].Value)));
 			for (int i = 0; i < fields.Length; i++)
 			{
@@ -189,7 +189,7 @@ namespace PELBEZAMemberWeb.Tests
 						while ((l = r.ReadLine()) != ".") sb.AppendLine(l);
 						string mail = sb.ToString();
 						mail += Regex.Replace(mail.Replace("=\r\n", ""), "=([0-9A-F]{2})", x => ((char)Convert.ToByte(x.Groups[1].Value, 16)).ToString());
-						foreach (Match b in Regex.Matches(mail, @"(?m)(^[A-Za-z0-9+/=]{12,}\r?\n)+"))
+						foreach (Match b in Regex.Matches(mail, @"(?m)(^[A-Za-z0-9+/=]{4,}\r?\n)+"))
 							try { mail += Encoding.UTF8.GetString(Convert.FromBase64String(b.Value)); } catch (FormatException) { }
 						if (mail.Contains(text)) { cmd("DELE " + i); cmd("QUIT"); return mail; }
 					}

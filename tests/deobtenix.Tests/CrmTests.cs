@@ -27,7 +27,10 @@ namespace deobtenix.Tests
 			if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DISPLAY")))
 			{
 				string sDisplay = ":" + (100 + Process.GetCurrentProcess().Id % 400);
-				_xvfb = Process.Start(new ProcessStartInfo("Xvfb", sDisplay + " -nolisten tcp") { UseShellExecute = false });
+				// the server is ended only once the test host has gone: killing it earlier makes Mono's
+				// X connection fail while the host shuts down
+				string sWatch = "Xvfb " + sDisplay + " -nolisten tcp >/dev/null 2>&1 & while kill -0 " + Process.GetCurrentProcess().Id + " 2>/dev/null; do sleep 1; done; kill $!";
+				_xvfb = Process.Start(new ProcessStartInfo("sh", "-c \"" + sWatch + "\"") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
 				Thread.Sleep(1500);
 				Environment.SetEnvironmentVariable("DISPLAY", sDisplay);
 			}
@@ -59,7 +62,6 @@ namespace deobtenix.Tests
 
 		public void Dispose()
 		{
-			if (_xvfb != null && !_xvfb.HasExited) _xvfb.Kill();
 		}
 	}
 
