@@ -47,7 +47,7 @@ namespace Infragistics.Win.UltraWinEditors
 		}
 		public int ColorWin32
 		{
-			get { return ColorTranslator.ToWin32(color); }
+			get { return ColorTranslator.ToWin32(color.IsEmpty ? defaultColor : color); }
 			set { Color = ColorTranslator.FromWin32(value); }
 		}
 		private Color defaultColor = SystemColors.Window;
