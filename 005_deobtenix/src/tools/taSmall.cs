@@ -27,6 +27,12 @@ namespace de.obtenix.tools
 
             bValue = System.Text.Encoding.ASCII.GetBytes(sFile + "\0");
 
+            // WinMM exists on Windows only; elsewhere the framework's player plays the file
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                new System.Media.SoundPlayer(sFile).Play();
+                return;
+            }
             PlaySound(bValue, i1);
         }
 
