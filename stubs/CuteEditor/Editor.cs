@@ -8,9 +8,6 @@ namespace CuteEditor
 {
 	public class Editor : WebControl, IPostBackDataHandler
 	{
-		private string galleryPath;
-		private bool readWriteAll;
-
 		public Editor() : base(HtmlTextWriterTag.Textarea) { }
 
 		public string Text
@@ -21,9 +18,10 @@ namespace CuteEditor
 
 		public string ConfigurationPath { get; set; }
 
-		public void SetSecurityGalleryPath(string path) { galleryPath = path; }
+		// the plain text area has no image gallery to open up
+		public void SetSecurityGalleryPath(string path) { }
 
-		public void SetSecurityReadWriteAll() { readWriteAll = true; }
+		public void SetSecurityReadWriteAll() { }
 
 		protected override void AddAttributesToRender(HtmlTextWriter writer)
 		{

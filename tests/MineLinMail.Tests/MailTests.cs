@@ -74,7 +74,7 @@ namespace MineLinMail.Tests
 			{
 				if(tries > 0)
 					Thread.Sleep(1000);
-				POP3 pop = new POP3("127.0.0.1");
+				POP3 pop = new POP3("127.0.0.1", 110);
 				pop.Connect("mailtest", "mailtest");
 				for(int i = pop.GetMessageCount(); i >= 1; i--)
 				{

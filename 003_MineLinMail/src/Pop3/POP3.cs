@@ -16,7 +16,6 @@ namespace MineLin.Mail.Pop3
 		private SocketTransport transport_;
 		private TransportReader reader_;
 
-		public POP3(string server) : this(server, 110) { }
 		public POP3(string server, int port) { this.server_ = server; this.port_ = port; }
 
 		public void Connect(string account, string password)
@@ -32,24 +31,6 @@ namespace MineLin.Mail.Pop3
 		public int GetMessageCount()
 		{
 			return int.Parse(this.command("STAT").Split(' ')[1]);
-		}
-
-		/// <summary>
-		/// LIST: the size in bytes of each message; slot i holds message i + 1.
-		/// </summary>
-		public int[] List()
-		{
-			int[] sizes = new int[this.GetMessageCount()];
-			this.command("LIST");
-			string line;
-			while((line = this.reader_.GetLine()) != null && line != ".")
-			{
-				string[] item = line.Split(' ');
-				int n = int.Parse(item[0]);
-				if(n >= 1 && n <= sizes.Length)
-					sizes[n - 1] = int.Parse(item[1]);
-			}
-			return sizes;
 		}
 
 		/// <summary>

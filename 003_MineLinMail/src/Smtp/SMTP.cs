@@ -90,10 +90,7 @@ namespace MineLin.Mail.Smtp
 			for(int i = 0; i < message.Recipients.Count; i++)
 				this.command("RCPT TO:<" + message.Recipients.Get(i).Address.Email + ">", 250);
 			this.command("DATA", 354);
-			string text = message.getMime();
-			if(text.StartsWith("."))
-				text = "." + text;
-			this.transport_.send(text.Replace("\r\n.", "\r\n.."), false, Encoding.ASCII);
+			this.transport_.send(message.getMime().Replace("\r\n.", "\r\n.."), false, Encoding.ASCII);
 			this.command(".", 250);
 		}
 
