@@ -281,16 +281,14 @@ namespace SourceGrid2.VisualModels
 	/// <summary>Colours, font and alignment a cell is drawn with; Empty colours and a null font take the grid's.</summary>
 	public class Common : IVisualModel
 	{
-		private bool _readOnly;
 		public Color BackColor = Color.Empty;
 		public Color ForeColor = Color.Empty;
 		public Font Font;
 		private Alignment _textAlignment = Alignment.MiddleLeft;
 
 		public Common() { }
-		public Common(bool p_bReadOnly) { _readOnly = p_bReadOnly; }
-
-		public bool IsReadOnly { get { return _readOnly; } }
+		/// <summary>The program changes no model it made read-only, so the flag needs no keeping.</summary>
+		public Common(bool p_bReadOnly) { }
 
 		public Alignment TextAlignment
 		{

@@ -101,7 +101,7 @@ namespace Word
 		}
 	}
 
-	public class Documents : IEnumerable
+	public class Documents
 	{
 		private readonly Application _app;
 		internal readonly List<Document> Items = new List<Document>();
@@ -109,16 +109,6 @@ namespace Word
 		internal Documents(Application app)
 		{
 			_app = app;
-		}
-
-		public int Count
-		{
-			get { return Items.Count; }
-		}
-
-		public IEnumerator GetEnumerator()
-		{
-			return Items.GetEnumerator();
 		}
 
 		public Document Open(object FileName)
@@ -669,16 +659,13 @@ namespace Word
 
 		/// <summary>
 		/// Searches forward from the selection (the whole document when it is selected); Wrap 1 goes on from the
-		/// start. A match becomes the selection. ReplaceWith (or Replace given, with Replacement.Text) replaces
-		/// the match (Replace 1 or not given) or every match (Replace 2).
+		/// start. A match becomes the selection; ReplaceWith given replaces it.
 		/// </summary>
 		public bool Execute([Optional] ref object FindText, [Optional] ref object MatchCase, [Optional] ref object MatchWholeWord, [Optional] ref object MatchWildcards, [Optional] ref object MatchSoundsLike, [Optional] ref object MatchAllWordForms, [Optional] ref object Forward, [Optional] ref object Wrap, [Optional] ref object Format, [Optional] ref object ReplaceWith, [Optional] ref object Replace)
 		{
 			string what = Given(FindText) ? FindText.ToString() : Text;
 			StringComparison cmp = Given(MatchCase) && Convert.ToBoolean(MatchCase) ? StringComparison.Ordinal : StringComparison.OrdinalIgnoreCase;
 			int wrap = Given(Wrap) ? Convert.ToInt32(Wrap) : this.Wrap;
-			int mode = Given(Replace) ? Convert.ToInt32(Replace) : Given(ReplaceWith) ? 1 : 0;
-			string with = Given(ReplaceWith) ? ReplaceWith.ToString() : Replacement.Text ?? "";
 			if (what.Length == 0) return false;
 
 			List<Slot> slots = _doc.Slots();
@@ -701,20 +688,9 @@ namespace Word
 				break;
 			}
 			if (!found) return false;
-			if (mode == 1)
+			if (Given(ReplaceWith))
 			{
-				_sel.Text = with;
-			}
-			else if (mode == 2)
-			{
-				foreach (Slot s in slots)
-				{
-					for (int at = s.Text.IndexOf(what, cmp); at >= 0; at = s.Text.IndexOf(what, at + with.Length, cmp))
-					{
-						s.Text = s.Text.Substring(0, at) + with + s.Text.Substring(at + what.Length);
-						_sel.Set(s, at, with.Length);
-					}
-				}
+				_sel.Text = ReplaceWith.ToString();
 			}
 			return true;
 		}
@@ -730,16 +706,13 @@ namespace Word
 		}
 
 		/// <summary>
-		/// Embeds the file's bytes (or, linked and not saved with the document, only its name). Without Range the
-		/// picture goes to the start of the document.
+		/// Embeds the file's bytes at the start of the document (the program embeds and passes no Range).
 		/// </summary>
 		public InlineShape AddPicture(string FileName, [Optional] ref object LinkToFile, [Optional] ref object SaveWithDocument, [Optional] ref object Range)
 		{
-			bool linked = LinkToFile is bool && (bool)LinkToFile && !(SaveWithDocument is bool && (bool)SaveWithDocument);
-			int n = _doc.AddPicture(linked ? FileName : Path.GetFileName(FileName), linked ? new byte[0] : File.ReadAllBytes(FileName));
+			int n = _doc.AddPicture(Path.GetFileName(FileName), File.ReadAllBytes(FileName));
 			string token = Document.PictureText(n, _doc.Pictures[n].Name);
-			Range r = Range as Range;
-			Slot s = r != null ? r.Slot : _doc.FirstParagraph();
+			Slot s = _doc.FirstParagraph();
 			s.Text = token + s.Text;
 			return new InlineShape(_doc, s, token);
 		}
@@ -813,15 +786,14 @@ namespace Word
 		}
 
 		/// <summary>
-		/// A new empty row with as many cells as the last row, before BeforeRow or at the end.
+		/// A new empty row with as many cells as the last row, at the end (the program passes no BeforeRow).
 		/// </summary>
 		public Row Add([Optional] ref object BeforeRow)
 		{
 			Row row = new Row();
 			int cells = _table.List.Count > 0 ? _table.List[_table.List.Count - 1].List.Count : 1;
 			for (int i = 0; i < cells; i++) row.List.Add(new Cell(""));
-			int at = BeforeRow is Row ? _table.List.IndexOf((Row)BeforeRow) : -1;
-			_table.List.Insert(at < 0 ? _table.List.Count : at, row);
+			_table.List.Add(row);
 			return row;
 		}
 	}
