@@ -50,18 +50,26 @@ namespace deobtenix.Tests
 		}
 
 		/// <summary>
-		/// Runs SQL outside the program (no message box on errors).
+		/// Runs SQL outside the program (no message box on errors); the values go to its "?" in order.
 		/// </summary>
-		public void Exec(string sSql)
+		public void Exec(string sSql, params object[] aWerte)
 		{
 			AsaConnection c = new AsaConnection(wMain.oSql.sDatabaseString);
 			c.Open();
-			try { new AsaCommand(sSql, c).ExecuteNonQuery(); }
+			try
+			{
+				AsaCommand ac = new AsaCommand(sSql, c);
+				for (int i = 0; i < aWerte.Length; i++) ac.Parameters.Add("p" + i, aWerte[i]);
+				ac.ExecuteNonQuery();
+			}
 			finally { c.Close(); }
 		}
 
 		public void Dispose()
 		{
+			// forms the tests left open are closed, so that no window keeps the host from ending
+			for (int i = Application.OpenForms.Count - 1; i >= 0; i--) Application.OpenForms[i].Dispose();
+			Application.Exit();
 		}
 	}
 
@@ -122,7 +130,7 @@ namespace deobtenix.Tests
 			_db.Exec("DROP TABLE IF EXISTS st_anwendung, st_objekt_zeit, st_objekt_zeitmonat, st_objekt_gehalt, st_objekt_urlaub, st_formular, st_formular_felder");
 			_db.Exec("ALTER TABLE st_objekt DROP COLUMN IF EXISTS sGruppenRechte");
 			_db.Exec("ALTER TABLE st_emails DROP COLUMN IF EXISTS sMailFrom");
-			_db.Exec("DELETE FROM st_defaults WHERE sObjekt = '" + wMain.sSystem + "' AND iId = 2");
+			_db.Exec("DELETE FROM st_defaults WHERE sObjekt = ? AND iId = 2", wMain.sSystem);
 
 			// as wMain does it on start
 			wMain.iDatabaseVersion = tdFunction.get_iDefault(wMain.sSystem, 2);

@@ -39,12 +39,12 @@ namespace deobtenix.Tests
 
 		public void Dispose()
 		{
-			string sUser = "'" + wMain.oUser.sObjekt + "'";
-			_db.Exec("DELETE FROM st_emails_user WHERE sObjekt IN (SELECT sObjekt FROM st_emails WHERE sBObjekt = " + sUser + ")");
-			_db.Exec("DELETE FROM st_emails WHERE sBObjekt = " + sUser);
-			_db.Exec("DELETE FROM st_emails_konten WHERE sObjekt = " + sUser);
-			_db.Exec("DELETE FROM st_emails_trees WHERE sObjekt = " + sUser);
-			_db.Exec("DELETE FROM st_defaults WHERE sObjekt = " + sUser);
+			string sUser = wMain.oUser.sObjekt;
+			_db.Exec("DELETE FROM st_emails_user WHERE sObjekt IN (SELECT sObjekt FROM st_emails WHERE sBObjekt = ?)", sUser);
+			_db.Exec("DELETE FROM st_emails WHERE sBObjekt = ?", sUser);
+			_db.Exec("DELETE FROM st_emails_konten WHERE sObjekt = ?", sUser);
+			_db.Exec("DELETE FROM st_emails_trees WHERE sObjekt = ?", sUser);
+			_db.Exec("DELETE FROM st_defaults WHERE sObjekt = ?", sUser);
 			wMain.oUser = _oUserSaved;
 			Thread.CurrentThread.CurrentCulture = _oCultureSaved;
 		}

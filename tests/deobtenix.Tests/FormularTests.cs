@@ -82,8 +82,8 @@ namespace deobtenix.Tests
 		private string NeuePerson(string sName, int iGeschlecht)
 		{
 			string sObjekt = tdFunction.get_New_Id("0000", (int)taObjekte.eObjektTyp.iPerson);
-			_db.Exec("INSERT INTO st_objekt (sObjekt, iTyp, iStatus, sName, sVorname, sStrasse, sHsNr, sPlz, sOrt, imDokuTree) VALUES ('" + sObjekt + "', 1, 2, '" + sName + "', 'Erika', 'Hauptstrasse', '12', '10115', 'Berlin', decode('0b556c747261547265652e31010000000130074461746569656e000000000000000000', 'hex'))");
-			_db.Exec("INSERT INTO st_objekt_pa_detail (sObjekt, iGeschlecht) VALUES ('" + sObjekt + "', " + iGeschlecht + ")");
+			_db.Exec("INSERT INTO st_objekt (sObjekt, iTyp, iStatus, sName, sVorname, sStrasse, sHsNr, sPlz, sOrt, imDokuTree) VALUES (?, 1, 2, ?, 'Erika', 'Hauptstrasse', '12', '10115', 'Berlin', decode('0b556c747261547265652e31010000000130074461746569656e000000000000000000', 'hex'))", sObjekt, sName);
+			_db.Exec("INSERT INTO st_objekt_pa_detail (sObjekt, iGeschlecht) VALUES (?, ?)", sObjekt, iGeschlecht);
 			return sObjekt;
 		}
 

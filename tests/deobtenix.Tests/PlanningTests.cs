@@ -33,7 +33,7 @@ namespace deobtenix.Tests
 		private string NewEmployee(string sName)
 		{
 			string sObjekt = tdFunction.get_New_Id("0000", (int)taObjekte.eObjektTyp.iPerson);
-			_db.Exec("INSERT INTO st_objekt (sObjekt, iTyp, iStatus, sName, sVorname) VALUES ('" + sObjekt + "', 1, 3, '" + sName + "', 'Test')");
+			_db.Exec("INSERT INTO st_objekt (sObjekt, iTyp, iStatus, sName, sVorname) VALUES (?, 1, 3, ?, 'Test')", sObjekt, sName);
 			return sObjekt;
 		}
 

@@ -9,7 +9,7 @@ using de.obtenix.tools;
 namespace de.obtenix.sold
 {
 	/// <summary>
-	/// Forecast (SOL-D): die heutigen Berichte mit ihrem Fortschritt in Prozent
+	/// Forecast: die heutigen Berichte mit ihrem Fortschritt in Prozent
 	/// </summary>
 	public class wForecast : System.Windows.Forms.Form
 	{

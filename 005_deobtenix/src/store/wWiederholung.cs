@@ -20,15 +20,6 @@ namespace de.obtenix.store
 		private System.Windows.Forms.Button bt_ok;
 		private System.Windows.Forms.Button bt_abbrechen;
 
-		/// <summary>
-		/// 0 keine, 1 täglich, 2 wöchentlich, 3 monatlich, 4 jährlich
-		/// </summary>
-		public int iWiederholung = 0;
-		/// <summary>
-		/// Abstand der Wiederholung, z.B. "2" für jede zweite Woche
-		/// </summary>
-		public string sWiederholung = "1";
-
 		public wWiederholung()
 		{
 			InitializeComponent();
@@ -133,13 +124,6 @@ namespace de.obtenix.store
 
 		private void bt_ok_Click(object sender, System.EventArgs e)
 		{
-			RadioButton[] rbs = new RadioButton[] { rb_keine, rb_taeglich, rb_woechentlich, rb_monatlich, rb_jaehrlich };
-			for (int i = 0; i < rbs.Length; i++) {
-				if (rbs[i].Checked) {
-					iWiederholung = i;
-				}
-			}
-			sWiederholung = nm_abstand.Value.ToString();
 			DialogResult = DialogResult.OK;
 			Close();
 		}

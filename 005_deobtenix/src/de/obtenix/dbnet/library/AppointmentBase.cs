@@ -43,10 +43,6 @@ namespace de.obtenix.dbnet.library {
 			get { return m_DateTimeStart; }
 		}
 
-		public DateTime DateTimeEnd {
-			get { return m_DateTimeEnd; }
-		}
-
 		/// <summary>
 		/// true, wenn der Termin in den Abschnitt ab p_DateTime mit der Länge iSteps Minuten fällt.
 		/// Ein Termin ohne Dauer belegt den Abschnitt, in dem er beginnt.
