@@ -252,11 +252,16 @@ namespace deobtenix.Tests
 			Assert.Equal(new ArrayList { "@Logo", null }, (ArrayList)Privat(oWE, "alPic"));
 			ArrayList tabellen = (ArrayList)Privat(oWE, "alTables");
 			Assert.Single(tabellen);
-			Assert.Equal(new[] { "#Artikel", "#Menge" }, new[] { ((cFormular)((ArrayList)tabellen[0])[0]).sVariable, ((cFormular)((ArrayList)tabellen[0])[1]).sVariable });
+			Assert.Equal(new[] { "#Art", "#Nummer" }, new[] { ((cFormular)((ArrayList)tabellen[0])[0]).sVariable, ((cFormular)((ArrayList)tabellen[0])[1]).sVariable });
 
 			ArrayList list = (ArrayList)Privat(oWE, "list_db");
 			texte[3, 1].Value = Feld(list, "Name");
 			texte[6, 1].Value = Feld(list, "Ort");
+			// picture and table markers: table number 0 for the picture, 1 for the columns of the first table
+			SourceGrid2.Grid tab = (SourceGrid2.Grid)Privat(oWE, "tb_tab");
+			Assert.Equal(new object[] { "@Logo", 0, "#Art", 1, "#Nummer", 1 }, new[] { tab[1, 0].Value, tab[1, 1].Value, tab[2, 0].Value, tab[2, 1].Value, tab[3, 0].Value, tab[3, 1].Value });
+			tab[1, 2].Value = Feld(list, "Portrait/Logo");
+			tab[3, 2].Value = Feld(list, "Verbindung: Nummer/Adresse");
 			string sName = NewName();
 			oWE.tf_name.Text = sName;
 			Dialoge(() => Rufe(oWE, "wco_form_FinishClick", oWE.wco_form, EventArgs.Empty), Ja);
@@ -267,7 +272,9 @@ namespace deobtenix.Tests
 			Assert.NotNull(oForm);
 			Assert.Equal(".doc", oForm.sExtension);
 			ArrayList felder = tdFunction.get_Formular_Felder(oForm.sObjekt);
-			Assert.Equal(2, felder.Count);
+			Assert.Equal(4, felder.Count);
+			Assert.Contains(felder.ToArray(), o => ((cFormular)o).sVariable == "@Logo" && ((cFormular)o).sGruppe == "B" && ((cFormular)o).iPos == 0);
+			Assert.Contains(felder.ToArray(), o => ((cFormular)o).sVariable == "#Nummer" && ((cFormular)o).sDBSpalte == "sValue" && ((cFormular)o).iPos == 1);
 			Assert.Contains(felder.ToArray(), o => ((cFormular)o).sVariable == "Name" && ((cFormular)o).sDBSpalte == "sName");
 			Assert.Contains(felder.ToArray(), o => ((cFormular)o).sVariable == "Ort" && ((cFormular)o).sDBSpalte == "sOrt");
 			Assert.Equal(File.ReadAllText(Vorlage), Inhalt(oForm.sObjekt));
@@ -279,7 +286,12 @@ namespace deobtenix.Tests
 		public void FormularBox_FuelltFormularUndLegtEsBeiDerAkteAb()
 		{
 			string sPerson = NeuePerson(NewName(), 0);
-			string sForm = NeuesFormular(NewName(), "Anrede", Feld("Anrede Herrn/Frau"), "Vorname", Feld("Vorname"), "Name", Feld("Name"), "Strasse", Feld("Straße und Hausnummer"), "Ort", Feld("Ort"), "Briefanrede", Feld("Anrede Sehr geehrte/r"));
+			tdFunction.Insert_Portrait_Logo(sPerson, new byte[] { 0xFF, 0xD8, 1, 2, 3 });
+			_db.Exec("INSERT INTO st_objekt_verbindung (sObjekt, sTyp, sValue) VALUES (?, 'Telefon', '030 1234')", sPerson);
+			_db.Exec("INSERT INTO st_objekt_verbindung (sObjekt, sTyp, sValue) VALUES (?, 'Fax', '030 5678')", sPerson);
+			Func<string, cFormular> spalte = n => { cFormular f = Feld(n); f.iPos = 1; return f; };
+			string sForm = NeuesFormular(NewName(), "Anrede", Feld("Anrede Herrn/Frau"), "Vorname", Feld("Vorname"), "Name", Feld("Name"), "Strasse", Feld("Straße und Hausnummer"), "Ort", Feld("Ort"), "Briefanrede", Feld("Anrede Sehr geehrte/r"),
+				"@Logo", Feld("Portrait/Logo"), "#Art", spalte("Verbindung: Art"), "#Nummer", spalte("Verbindung: Nummer/Adresse"));
 			wFormularBox oBox = new wFormularBox(sPerson);
 			foreach (cFile o in oBox.cb_formular.Items)
 				if (o.sObjekt == sForm) oBox.cb_formular.SelectedItem = o;
@@ -300,7 +312,20 @@ namespace deobtenix.Tests
 			Assert.Equal("Hauptstrasse 12", zeilen[3]);
 			Assert.Equal("<<Plz>> Berlin", zeilen[4]);
 			Assert.Equal("Sehr geehrte Frau " + sName + ",", zeilen[6]);
-			Assert.Equal("|<<#Artikel>>|<<#Menge>>|", zeilen[9]);
+			// the portrait in place of <<@Logo>>, one table row per connection
+			Assert.StartsWith("{Bild 1: ", zeilen[1]);
+			Assert.Contains(Convert.ToBase64String(new byte[] { 0xFF, 0xD8, 1, 2, 3 }), Inhalt(oDoc.sObjekt));
+			Assert.Equal(new[] { "|Telefon|030 1234|", "|Fax|030 5678|", "Mit freundlichen Grüßen" }, new[] { zeilen[9], zeilen[10], zeilen[11] });
+
+			// a record without portrait and connections: the markers are emptied
+			taWord oLeer = new taWord();
+			oLeer.sObjekt = NeuePerson(NewName(), 1);
+			oLeer.Init_WordApplication();
+			oLeer.Init_Dokument(oBox.cb_formular.SelectedItem as cFile);
+			oLeer.Print(oLeer.sObjekt, sForm);
+			zeilen = ((string)Rufe(oLeer.WLApp.wdoc, "Body")).Split('\n');
+			Assert.Equal(new[] { "", "|||", "Mit freundlichen Grüßen" }, new[] { zeilen[0], zeilen[8], zeilen[9] });
+			WordFenster().Close();
 		}
 
 		[Fact]

@@ -642,8 +642,61 @@ namespace de.obtenix.store
 			tb_texte.AutoSize();
 		}
 
+		/// <summary>
+		/// One row per picture marker (Tabelle 0) and per column marker of each table (Tabelle 1..n),
+		/// each mapped like the texts to a field of get_DB_Inhalt.
+		/// </summary>
 		public void Init_Tabe()
 		{
+			tb_tab.Redim(0, 0);
+			tb_tab.BorderStyle = BorderStyle.FixedSingle;
+			tb_tab.ColumnsCount = 3;
+			tb_tab.FixedRows = 1;
+			tb_tab.AutoStretchColumnsToFitWidth = true;
+			tb_tab.Rows.Insert(0);
+			tb_tab.Selection.SelectionMode = GridSelectionMode.Row;
+
+			tb_tab[0,0] = new SourceGrid2.Cells.Real.ColumnHeader("Dokument");
+			tb_tab[0,0].VisualModel = de.obtenix.tools.taDesign.tbHeadLine;
+			tb_tab[0,1] = new SourceGrid2.Cells.Real.ColumnHeader("Tabelle");
+			tb_tab[0,1].VisualModel = de.obtenix.tools.taDesign.tbHeadLine;
+			tb_tab[0,2] = new SourceGrid2.Cells.Real.ColumnHeader("Datenbank");
+			tb_tab[0,2].VisualModel = de.obtenix.tools.taDesign.tbHeadLine;
+
+			foreach( string sBild in alPic)
+			{
+				if( sBild != null)
+					Add_TabZeile( sBild, 0 );
+			}
+			for( int iTab = 0; iTab < alTables.Count; iTab++)
+			{
+				foreach( de.obtenix.tools.cFormular oTab in (ArrayList)alTables[iTab])
+				{
+					if( oTab.sVariable.Length > 0)
+						Add_TabZeile( oTab.sVariable, iTab + 1 );
+				}
+			}
+
+			// Label-Text
+			ugb_tab.Text = "Tabellen: zugeordnet n von " + (tb_tab.RowsCount - 1).ToString();
+
+			tb_tab.AutoSize();
+		}
+
+		private void Add_TabZeile( string sVariable, int iTabelle )
+		{
+			int iRow = tb_tab.RowsCount;
+			tb_tab.Rows.Insert(iRow);
+
+			tb_tab[iRow,0] = new SourceGrid2.Cells.Real.Cell(sVariable);
+			tb_tab[iRow,1] = new SourceGrid2.Cells.Real.Cell(iTabelle);
+
+			SourceGrid2.DataModels.IDataModel oDataModel = new SourceGrid2.DataModels.EditorComboBox(typeof(de.obtenix.tools.cFormular), list_db, false);
+			oDataModel.EditableMode = SourceGrid2.EditableMode.SingleClick;
+			oDataModel.EnableEdit = true;
+			oDataModel.DefaultValue = (new de.obtenix.tools.cFormular());
+
+			tb_tab[iRow,2] = new SourceGrid2.Cells.Real.Cell(oDataModel.DefaultValue, oDataModel, new SourceGrid2.VisualModels.Common(true));
 		}
 		#endregion
 		
@@ -705,6 +758,25 @@ namespace de.obtenix.store
 							, oTemp.sGruppe
 							, oTemp.sVariable
 							, oTemp.iPos
+							, oTemp.sDBTabelle
+							, oTemp.sDBSpalte
+							, oTemp.sName
+						);
+					}
+				}
+
+				// Formularfelder Bilder und Tabellen: iPos is the table number, 0 for a picture
+				for( int iRow = 1; iRow < tb_tab.RowsCount; iRow++)
+				{
+					de.obtenix.tools.cFormular oTemp = (de.obtenix.tools.cFormular)tb_tab[iRow,2].Value;
+					
+					if( oTemp.sName.Length > 0 )
+					{
+						de.obtenix.database.tdFunction.Insert_Formular_Felder(
+							this.sObjekt
+							, oTemp.sGruppe
+							, (string)tb_tab[iRow,0].Value
+							, (int)tb_tab[iRow,1].Value
 							, oTemp.sDBTabelle
 							, oTemp.sDBSpalte
 							, oTemp.sName
@@ -844,6 +916,7 @@ namespace de.obtenix.store
 
 			// Runs even after a failed read, with whatever alFelder holds at that point.
 			Init_Texte();
+			Init_Tabe();
 
 			// _bLoad is set by Load_TextFelder. Stored mappings are matched to rows by placeholder
 			// text, and every row with the same text gets the mapping.
@@ -859,6 +932,13 @@ namespace de.obtenix.store
 						if( (string)tb_texte[iRow,0].Value == oFormular.sVariable)
 						{
 							tb_texte[iRow,1].Value = oFormular;
+						}
+					}
+					for( int iRow = 1; iRow < tb_tab.RowsCount ; iRow++)
+					{
+						if( (string)tb_tab[iRow,0].Value == oFormular.sVariable && (int)tb_tab[iRow,1].Value == oFormular.iPos)
+						{
+							tb_tab[iRow,2].Value = oFormular;
 						}
 					}
 				}

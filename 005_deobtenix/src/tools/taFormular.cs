@@ -30,6 +30,15 @@ namespace de.obtenix.tools
             alForm.Add(new cFormular("S", "st_objekt", "sOrt", "Person/Unternehmung", "Ort", ""));
             alForm.Add(new cFormular("S", "st_objekt", "sWebAdresse", "Person/Unternehmung", "Internet", ""));
             alForm.Add(new cFormular("S", "st_objekt", "sKMNR", "Person/Unternehmung", "Kunden-/Mitarbeiternummer", ""));
+            //Bild
+            alForm.Add(new cFormular("B", "st_objekt_portrait", "imPortrait", "Bild", "Portrait/Logo", ""));
+            //Tabellen
+            alForm.Add(new cFormular("T", "st_objekt_verbindung", "sTyp", "Tabelle", "Verbindung: Art", ""));
+            alForm.Add(new cFormular("T", "st_objekt_verbindung", "sValue", "Tabelle", "Verbindung: Nummer/Adresse", ""));
+            alForm.Add(new cFormular("T", "st_email", "sEmail", "Tabelle", "E-Mail-Adresse", ""));
+            alForm.Add(new cFormular("T", "st_objekt_banken", "sBank", "Tabelle", "Bank", ""));
+            alForm.Add(new cFormular("T", "st_objekt_banken", "sKonto", "Tabelle", "Kontonummer", ""));
+            alForm.Add(new cFormular("T", "st_objekt_banken", "sBankleitzahl", "Tabelle", "Bankleitzahl", ""));
             return alForm;
         }
 

@@ -242,10 +242,67 @@ namespace de.obtenix.tools
         {
             // Each form field names a variable in the document and the source of its value.
             System.Collections.ArrayList oFs = database.tdFunction.get_Formular_Felder(sFObjekt);
+            // Spalten je Tabelle (iPos = Nummer der Tabelle im Dokument)
+            SortedList slTabellen = new SortedList();
             foreach (cFormular oF in oFs)
             {
+                if (oF.sGruppe == "T")
+                {
+                    if (!slTabellen.ContainsKey(oF.iPos))
+                        slTabellen.Add(oF.iPos, new ArrayList());
+                    ((ArrayList)slTabellen[oF.iPos]).Add(oF);
+                    continue;
+                }
+                // get_Objekt_Portrait_Logo gives an empty buffer where the record has no picture
+                if (oF.sGruppe == "B" && database.tdFunction.get_SpaltenWertString(this.sObjekt, oF.sDBTabelle, "sObjekt").Length > 0)
+                {
+                    byte[] aBild = database.tdFunction.get_Objekt_Portrait_Logo(this.sObjekt);
+                    string sBild = Path.GetTempFileName() + ".jpg";
+                    File.WriteAllBytes(sBild, aBild);
+                    this.WLApp.SetParameterPicture(oF.sVariable, sBild);
+                    continue;
+                }
                 // Values are read for this.sObjekt, not for the sObjekt parameter.
                 this.WLApp.SetParameterText(oF.sVariable, this.getFormularWert(oF));
+            }
+            foreach (int iTabelle in slTabellen.Keys)
+                this.Print_Tabelle(iTabelle, (ArrayList)slTabellen[iTabelle]);
+        }
+        /// <summary>
+        /// The marker row takes the record's first row, each further row is added below it.
+        /// </summary>
+        private void Print_Tabelle(int iTabelle, ArrayList alSpalten)
+        {
+            this.WLApp.SetTable(iTabelle);
+            Hashtable htZeilen = new Hashtable();
+            int iZeilen = 1;
+            foreach (cFormular oF in alSpalten)
+            {
+                if (!htZeilen.ContainsKey(oF.sDBTabelle))
+                    htZeilen.Add(oF.sDBTabelle, this.get_Zeilen(oF.sDBTabelle));
+                iZeilen = Math.Max(iZeilen, ((System.Data.DataRowCollection)htZeilen[oF.sDBTabelle]).Count);
+            }
+            for (int i = 0; i < iZeilen; i++)
+            {
+                if (i > 0)
+                    this.WLApp.AddRow();
+                foreach (cFormular oF in alSpalten)
+                {
+                    System.Data.DataRowCollection drc = (System.Data.DataRowCollection)htZeilen[oF.sDBTabelle];
+                    this.WLApp.SetCol(oF.sVariable, i < drc.Count ? drc[i][oF.sDBSpalte].ToString().Trim() : "");
+                }
+            }
+        }
+        private System.Data.DataRowCollection get_Zeilen(string sTabelle)
+        {
+            switch (sTabelle)
+            {
+                case "st_objekt_verbindung":
+                    return database.tdFunction.get_Objekt_Verbindung(this.sObjekt).Tables[0].Rows;
+                case "st_email":
+                    return database.tdFunction.get_Email(this.sObjekt).Tables[0].Rows;
+                default:
+                    return database.tdFunction.get_Objekt_Banken(this.sObjekt).Tables[0].Rows;
             }
         }
         private string getFormularWert(cFormular oF)
