@@ -77,6 +77,21 @@ namespace deobtenix.Tests
 		}
 
 		[Fact]
+		public void Erinnerung_SnoozeMovesTheReminderBeforeTheStart()
+		{
+			string sMA = NewEmployee("Erinnert");
+			DateTime dBeginn = DateTime.Today.AddDays(2).AddHours(10);
+			string sTermin = NewTermin(sMA, "Besprechung", dBeginn.ToString("yyyyMMddHHmm"), dBeginn.AddHours(1).ToString("yyyyMMddHHmm"));
+
+			// the reminder window, snoozed to 2 x Stunde/n before the start
+			wErinnerung oEr = new wErinnerung(3, sTermin, "Besprechung", dBeginn.ToString("dd.MM.yyyy"), "10:00", "2#1");
+			Assert.True((bool)typeof(wErinnerung).GetMethod("Save_Termin", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(oEr, null));
+			oEr.Dispose();
+			Assert.Equal(dBeginn.AddHours(-2).ToString("yyyyMMddHHmm"), tdFunction.get_SpaltenWertString(sTermin, "st_termin_tn", "biEDatum"));
+			Assert.Equal("2#1", tdFunction.get_Termin(sTermin).sErinnValue);
+		}
+
+		[Fact]
 		public void Termine_ForPeriod_TakeThoseInsideAndThoseSpanningIt()
 		{
 			string sMA = NewEmployee("Zeitraum");
