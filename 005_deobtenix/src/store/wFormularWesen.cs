@@ -625,21 +625,29 @@ namespace de.obtenix.store
 
 					tb_texte[iRow,0] = new SourceGrid2.Cells.Real.Cell(oFormular.sVariable);
 
-					SourceGrid2.VisualModels.Common oVisualModel = new SourceGrid2.VisualModels.Common(true);
-					SourceGrid2.DataModels.IDataModel oDataModel = new SourceGrid2.DataModels.EditorComboBox(typeof(de.obtenix.tools.cFormular), list_db, false);
-
-					oDataModel.EditableMode = SourceGrid2.EditableMode.SingleClick;
-					oDataModel.EnableEdit = true;
-					// A row left at this default is stored on finish only if its sName is
-					// non-empty.
-					oDataModel.DefaultValue = (new de.obtenix.tools.cFormular());
-
-					tb_texte[iRow,1] = new SourceGrid2.Cells.Real.Cell(oDataModel.DefaultValue, oDataModel, oVisualModel);
+					tb_texte[iRow,1] = Feld_Zelle();
 				}
 			}
 
 			// DataGrid verfeinern
 			tb_texte.AutoSize();
+		}
+
+		/// <summary>
+		/// The cell in which a marker is mapped to a field of list_db, for the texts and the tables.
+		/// </summary>
+		private SourceGrid2.Cells.Real.Cell Feld_Zelle()
+		{
+			SourceGrid2.VisualModels.Common oVisualModel = new SourceGrid2.VisualModels.Common(true);
+			SourceGrid2.DataModels.IDataModel oDataModel = new SourceGrid2.DataModels.EditorComboBox(typeof(de.obtenix.tools.cFormular), list_db, false);
+
+			oDataModel.EditableMode = SourceGrid2.EditableMode.SingleClick;
+			oDataModel.EnableEdit = true;
+			// A row left at this default is stored on finish only if its sName is
+			// non-empty.
+			oDataModel.DefaultValue = (new de.obtenix.tools.cFormular());
+
+			return new SourceGrid2.Cells.Real.Cell(oDataModel.DefaultValue, oDataModel, oVisualModel);
 		}
 
 		/// <summary>
@@ -690,13 +698,7 @@ namespace de.obtenix.store
 
 			tb_tab[iRow,0] = new SourceGrid2.Cells.Real.Cell(sVariable);
 			tb_tab[iRow,1] = new SourceGrid2.Cells.Real.Cell(iTabelle);
-
-			SourceGrid2.DataModels.IDataModel oDataModel = new SourceGrid2.DataModels.EditorComboBox(typeof(de.obtenix.tools.cFormular), list_db, false);
-			oDataModel.EditableMode = SourceGrid2.EditableMode.SingleClick;
-			oDataModel.EnableEdit = true;
-			oDataModel.DefaultValue = (new de.obtenix.tools.cFormular());
-
-			tb_tab[iRow,2] = new SourceGrid2.Cells.Real.Cell(oDataModel.DefaultValue, oDataModel, new SourceGrid2.VisualModels.Common(true));
+			tb_tab[iRow,2] = Feld_Zelle();
 		}
 		#endregion
 		
