@@ -19,7 +19,7 @@ $$;
 -- MemberID of the name with this stored password, or NULL.
 create or replace function Member_Login(p_MemberName varchar, p_Password varchar)
 returns integer language sql as $$
-	select MemberID from Member where MemberName = p_MemberName and Password = p_Password;
+	select MemberID from Member where MemberName = p_MemberName::citext and Password = p_Password;
 $$;
 
 create or replace function Member_Search(p_MemberName varchar, p_PageSize integer, p_PageIndex integer, p_Count integer)
@@ -150,7 +150,7 @@ create or replace function MailingListMember_Add(p_MailingListID integer, p_Emai
 returns void language sql as $$
 	insert into MailingListMember(MailingListID, EmailAddress)
 		select p_MailingListID, p_EmailAddress
-		where not exists (select 1 from MailingListMember where MailingListID = p_MailingListID and EmailAddress = p_EmailAddress);
+		where not exists (select 1 from MailingListMember where MailingListID = p_MailingListID and EmailAddress = p_EmailAddress::citext);
 $$;
 
 create or replace function WebLog_List(p_PageSize integer, p_PageIndex integer, p_Count integer)

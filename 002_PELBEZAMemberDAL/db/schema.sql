@@ -2,6 +2,8 @@
 -- Names are unquoted (folded to lower case) so the DAL's SQL finds them; "right" is a keyword.
 -- SQL Server bit columns are integer 0/1.
 
+create extension if not exists citext;
+
 create table if not exists Country (
 	CountryID serial primary key,
 	CountryName varchar(50) not null
@@ -170,3 +172,13 @@ create table if not exists WebLog (
 	LogType integer,
 	CreateTime timestamp
 );
+
+-- SQL Server compares text without case: every text column becomes citext (also in a database loaded before).
+do $$
+declare r record;
+begin
+	for r in select table_name, column_name from information_schema.columns
+		where table_schema = 'public' and data_type in ('character varying', 'text') loop
+		execute format('alter table %I alter column %I type citext', r.table_name, r.column_name);
+	end loop;
+end $$;

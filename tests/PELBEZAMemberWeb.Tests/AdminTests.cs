@@ -169,6 +169,17 @@ namespace PELBEZAMemberWeb.Tests
 		}
 
 		[Fact]
+		public void SendsGroupTestMail()
+		{
+			var c = Admin(); string subject = Unique("test");
+			var r = Click(c, c.Get("/admin/Mail_SendGroup.aspx"), "btnSendTest", "EmailTest=mailtest@localhost", "Subject=" + subject, "Content=<b>测试正文</b>", "InHtml=1");
+			Assert.StartsWith("测试邮件发送成功", Alert(r));
+			string mail = Pop3.WaitFor(subject);
+			Assert.Contains("text/html", mail); Assert.Contains("<b>测试正文</b>", mail);
+			Assert.StartsWith("测试邮件发送失败", Alert(Click(c, c.Get("/admin/Mail_SendGroup.aspx"), "btnSendTest", "EmailTest=", "Subject=x", "Content=x")));
+		}
+
+		[Fact]
 		public void SendsOneMail()
 		{
 			var c = Admin(); string subject = Unique("one");
@@ -243,6 +254,17 @@ namespace PELBEZAMemberWeb.Tests
 			Assert.Contains("Member_Edit.aspx?id=" + m["MemberID"], r.Body);
 			Assert.Equal(302, RowCommand(c, r, m.Name()).Status);
 			Assert.Null(Members.Bll.Info(m["MemberID"]));
+		}
+
+		[Fact]
+		public void ComparesNamesAndEmailsWithoutCase()
+		{
+			var m = Members.New();
+			Func<string, string, string> register = (n, e) => Soap("Member", "Register", "MemberNO", "", "MemberName", n, "TrueName", "T", "Password", "p", "Sex", "1",
+				"Email", e, "Email2", "", "QuestionID", "1", "Answer", "a", "BirthDay", "1980-01-01", "Zip", "", "CountryID", "1", "ProvinceID", "1", "City", "", "EmailHasValid", "1", "EmailValidCode", "x");
+			Assert.Equal("0", register(m.Name().ToUpper(), Unique("o") + "@localhost"));
+			Assert.Equal("2", register(Unique("ws"), "MailTest@LOCALHOST"));
+			Assert.Contains("Member_Edit.aspx?id=" + m["MemberID"], Admin().Get("/admin/Member_List.aspx?k=" + m.Name().Substring(0, 5).ToUpper()).Body);
 		}
 
 		[Fact]

@@ -114,6 +114,20 @@ namespace PELBEZAMemberWeb.Tests
 		}
 
 		[Fact]
+		public void EditsOwnProfileAfterChoosingMemberType()
+		{
+			var m = Members.New(); Members.Bll.UpdatePoint(m["MemberID"], 42); var c = LoggedIn(m);
+			Assert.Contains("Users/ProfileEdit.aspx", c.Post(c.Get("/Users/ChangeMemberType.aspx"), "btnSave", "MemberType=rbtnMember").Body);
+			var page = c.Get("/Users/ProfileEdit.aspx");
+			Assert.Contains("value=\"blue\"", page.Body);
+			Assert.Contains("修改成功", c.Post(page, "btnSave", "txtTrueName=张三", "dpSex=0", "txtCity=杭州", "txtZip=310000").Body);
+			var row = Members.Bll.Info(m["MemberID"]);
+			Assert.Equal(new object[] { "张三", 0, "杭州", "310000", "blue", 42, 0, m.Name(), Members.BirthDay },
+				new[] { row["TrueName"], row["Sex"], row["City"], row["Zip"], row["Answer"], row["Point"], row["IsDenied"], row["MemberName"], row["BirthDay"] });
+			Assert.Contains("value=\"杭州\"", c.Get("/Users/ProfileEdit.aspx").Body);
+		}
+
+		[Fact]
 		public void ChangesPassword()
 		{
 			var m = Members.New(); var c = LoggedIn(m);
@@ -184,6 +198,17 @@ namespace PELBEZAMemberWeb.Tests
 		}
 
 		[Fact]
+		public void PagesMessages()
+		{
+			var m = Members.New(); var msg = new MessageSystem(); string oldest = "old" + Guid.NewGuid().ToString("N").Substring(0, 8);
+			msg.Add(oldest, "b", m["MemberID"], m["MemberID"]);
+			for (int i = Convert.ToInt32(new MainSystem().GetValue("PageSize_MessageList")); i > 0; i--) msg.Add("newer", "b", m["MemberID"], m["MemberID"]);
+			var c = LoggedIn(m); var list = c.Get("/Users/Messages.aspx");
+			Assert.DoesNotContain(oldest, list.Body);
+			Assert.Contains(oldest, c.Post(list, "@pager", "__EVENTARGUMENT=2").Body);
+		}
+
+		[Fact]
 		public void ShowsPointHistory()
 		{
 			var m = Members.New(); string remark = "spent" + Guid.NewGuid().ToString("N").Substring(0, 8);
@@ -219,6 +244,9 @@ namespace PELBEZAMemberWeb.Tests
 				string sign = "0" + q["v_ymd"] + "5" + q["v_oid"] + main.GetValue("Pay_Account") + main.GetValue("Pay_Url") + main.GetValue("Pay_MD5");
 				Assert.Equal(string.Concat(MD5.Create().ComputeHash(Encoding.UTF8.GetBytes(sign)).Select(b => b.ToString("X2"))), q["v_md5info"]);
 				Assert.Equal(5 * Convert.ToInt32(main.GetValue("MoneyPoint")), Convert.ToInt32(new PayLocalSystem().Info_v_oid(q["v_oid"])["PayPoint"]));
+				var bank = c.Get("/Users/" + r.Location);
+				Assert.Equal(200, bank.Status);
+				Assert.Contains(q["v_oid"], bank.Body); Assert.Contains("金额：5 元", bank.Body); Assert.Contains("unpaid", bank.Body);
 				r = c.Post(c.Get("/Users/Pay.aspx"), "btnPay", "rbProduct=" + pid, "txtMonth=2");
 				q = Query(r.Location);
 				Assert.Equal("20", q["v_amount"]);

@@ -66,7 +66,16 @@ namespace PELBEZA.MemberWeb.admin
 
 		private void btnSendTest_Click(object sender, System.EventArgs e)
 		{
-			
+			try
+			{
+				bool Html=Convert.ToBoolean(Convert.ToInt16(InHtml.SelectedValue));
+				Utils.SendMail(EmailTest.Text,EmailTest.Text,Subject.Text,Content.Text,Html?MineLin.Mail.Message.Build.BodyPartFormat.HTML:MineLin.Mail.Message.Build.BodyPartFormat.Text);
+				AlertAndRedir("测试邮件发送成功，请检查邮箱"+EmailTest.Text+"中是否已经收到!","Mail_SendGroup.aspx");
+			}
+			catch(Exception ex)
+			{
+				DisplayAlert("测试邮件发送失败!"+ex.Message);
+			}
 		}
 
 		private void btnSend_Click(object sender, System.EventArgs e)

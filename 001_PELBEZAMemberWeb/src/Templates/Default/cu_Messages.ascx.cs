@@ -57,6 +57,7 @@ namespace PELBEZA.MemberWeb.Templates.Default
 
 		private void BindData()
 		{
+			pager.RecordCount=msg.List_Count(CurrentMemberID);
 			lstMsg.DataSource=msg.List(CurrentMemberID,pager.PageSize,pager.CurrentPageIndex);
 			lstMsg.DataBind();
 		}
