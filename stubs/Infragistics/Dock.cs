@@ -367,6 +367,15 @@ namespace Infragistics.Win.UltraWinDock
 				entries.Add(new object[] { new Guid(r.ReadString()), (DockStyle)r.ReadInt32(), r.ReadInt32(), r.ReadInt32(), r.ReadInt32(), r.ReadInt32(), r.ReadBoolean(), r.ReadBoolean() });
 			// Windows go back in their saved order, so indexes are applied from the lowest.
 			entries.Sort(delegate(object[] a, object[] b) { return ((int)a[4]).CompareTo((int)b[4]); });
+			// A form not shown yet scales its controls when it loads (AutoScaleBaseSize); the saved sizes,
+			// already scaled, are applied after that so that they come back as saved.
+			Form form = HostControl as Form;
+			if (form != null && !form.Created) form.Load += delegate { Apply(entries); };
+			else Apply(entries);
+		}
+
+		private void Apply(List<object[]> entries)
+		{
 			foreach (object[] e in entries) {
 				DockableWindow win = windows.Find(delegate(DockableWindow x) { return x.Pane.Key == (Guid)e[0]; });
 				if (win == null || win.Parent == null) continue;

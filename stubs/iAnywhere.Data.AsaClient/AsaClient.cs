@@ -125,9 +125,10 @@ namespace iAnywhere.Data.AsaClient
 			}
 			cmd.CommandText = sb.ToString();
 			// SQL Anywhere cuts a string longer than its column (string_rtruncation off); PostgreSQL refuses it,
-			// so the columns the program itself creates are made unbounded.
+			// so the columns the program itself creates are made unbounded, and CITEXT to compare without case
+			// as SQL Anywhere does (as db/load.sh makes the base tables' columns).
 			if (Regex.IsMatch(sql, @"^\s*(CREATE|ALTER)\s+TABLE", RegexOptions.IgnoreCase))
-				cmd.CommandText = Regex.Replace(cmd.CommandText, @"VARCHAR\s*\(\s*\d+\s*\)", "VARCHAR", RegexOptions.IgnoreCase);
+				cmd.CommandText = Regex.Replace(cmd.CommandText, @"VARCHAR\s*\(\s*\d+\s*\)", "CITEXT", RegexOptions.IgnoreCase);
 			return cmd;
 		}
 

@@ -9,6 +9,7 @@ using de.obtenix.database;
 using de.obtenix.store;
 using de.obtenix.tools;
 using iAnywhere.Data.AsaClient;
+using Infragistics.Win.UltraWinDock;
 using Xunit;
 
 namespace deobtenix.Tests
@@ -202,6 +203,58 @@ namespace deobtenix.Tests
 			string[] s = new string[al.Count];
 			for (int i = 0; i < s.Length; i++) s[i] = ((tdSql)al[i]).sName;
 			return s;
+		}
+
+		/// <summary>
+		/// A window like wMain: three docked panes whose saved layout is loaded in the constructor,
+		/// before the form scales itself.
+		/// </summary>
+		private class DockForm : Form
+		{
+			public readonly UltraDockManager udm = new UltraDockManager();
+
+			public DockForm(byte[] bLayout)
+			{
+				DockAreaPane oArea = new DockAreaPane(DockedLocation.DockedLeft, Guid.NewGuid());
+				for (int i = 1; i <= 3; i++)
+				{
+					DockableControlPane oPane = new DockableControlPane(new Guid(i, 0, 0, new byte[8]), Guid.Empty, -1, Guid.Empty, 0);
+					oPane.Control = new TextBox();
+					oPane.Size = new System.Drawing.Size(200, 100);
+					oArea.Panes.AddRange(new DockablePaneBase[] { oPane });
+				}
+				oArea.Size = new System.Drawing.Size(200, 300);
+				udm.DockAreas.AddRange(new DockAreaPane[] { oArea });
+				udm.HostControl = this;
+				udm.EndInit();
+				AutoScaleBaseSize = new System.Drawing.Size(5, 13);
+				if (bLayout != null) udm.LoadFromBinary(new MemoryStream(bLayout));
+			}
+		}
+
+		[Fact]
+		public void DockLayout_ComesBackAsLastSaved()
+		{
+			byte[] bSaved = null;
+			for (int iStart = 0; iStart < 4; iStart++)
+			{
+				DockForm oForm = new DockForm(bSaved);
+				oForm.Show();
+				Application.DoEvents();
+				if (iStart == 0)
+				{
+					// resized, reordered and one pane collapsed before the first close
+					Control oArea = oForm.Controls[0];
+					oArea.Width = 260;
+					oArea.Controls.SetChildIndex(oArea.Controls[2], 0);
+					typeof(DockableWindow).GetProperty("Minimized", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(oArea.Controls[1], true);
+				}
+				MemoryStream ms = new MemoryStream();
+				oForm.udm.SaveAsBinary(ms);
+				oForm.Close();
+				if (iStart > 0) Assert.Equal(bSaved, ms.ToArray());
+				bSaved = ms.ToArray();
+			}
 		}
 
 		[Fact]

@@ -186,6 +186,53 @@ namespace deobtenix.Tests
 		}
 
 		[Fact]
+		public void NewPerson_RelationStoredBothWays()
+		{
+			string sAnderer = NewPerson(NewName(), "Rita");
+			wObjekt oP = new wObjekt(1, null);
+			oP.tf_pa_name.Text = NewName();
+			Field<System.Windows.Forms.TextBox>(oP, "tf_perbez").Tag = sAnderer;
+			Field<System.Windows.Forms.ComboBox>(oP, "cb_famstatus").Text = "Schwester";
+			Field<System.Windows.Forms.ComboBox>(oP, "cb_famstatus_sec").Items.Add("Bruder");
+			Field<System.Windows.Forms.ComboBox>(oP, "cb_famstatus_sec").SelectedIndex = 0;
+			Click(oP, "ultraButton14_Click");
+			Assert.True(oP.Save_Direkt());
+
+			Assert.Equal(sAnderer, tdFunction.get_Objekt_Beziehungen(oP.sObjekt).Tables[0].Rows[0]["sBObjekt"].ToString().Trim());
+			Assert.Equal(oP.sObjekt, tdFunction.get_Objekt_Beziehungen(sAnderer).Tables[0].Rows[0]["sBObjekt"].ToString().Trim());
+		}
+
+		[Fact]
+		public void CompanyRecord_KeepsNamenszusatz()
+		{
+			wObjekt oF = new wObjekt(2, null);
+			string sFirma = NewName();
+			oF.tf_fa_firma.Text = sFirma;
+			oF.tf_fa_zusatz.Text = "Technik";
+			Assert.True(oF.Save_Direkt());
+
+			wObjekt oR = new wObjekt(2, null);
+			oR.Load_Objekt(oF.sObjekt);
+			Assert.Equal("Technik", oR.tf_fa_zusatz.Text);
+			Assert.True(oR.Save_Direkt());
+			Assert.Equal(sFirma + " Technik", tdFunction.get_ObjektName(oF.sObjekt));
+		}
+
+		[Fact]
+		public void QuickEntry_SavesCompanyWithItsName()
+		{
+			string sFirma = NewName();
+			wObjektShort oShort = new wObjektShort(null);
+			Field<Infragistics.Win.UltraWinEditors.UltraOptionSet>(oShort, "rbg_objekte").CheckedIndex = 1;
+			oShort.tf_pa_vorname.Text = sFirma;
+			oShort.tf_pa_name.Text = "Vertrieb";
+			Call(oShort, "ultraToolbarsManager1_ToolClick", null, new ToolClickEventArgs(new ButtonTool("speichern")));
+
+			Assert.Equal(2, tdFunction.get_ObjektTyp(oShort.sObjekt));
+			Assert.Equal(sFirma + " Vertrieb", tdFunction.get_ObjektName(oShort.sObjekt));
+		}
+
+		[Fact]
 		public void CompanyRecord_WithContactPerson()
 		{
 			string sFirma = NewName();
@@ -257,6 +304,19 @@ namespace deobtenix.Tests
 			Click(oSel, "tb_sel_DoubleClick");
 			Assert.Equal(sP2, oSel.sObjekt);
 			Assert.Equal(sStamm + "b, Udo", oSel.sObjektName);
+		}
+
+		[Fact]
+		public void Selection_AndLogin_IgnoreCase()
+		{
+			string sName = "Müller" + NewName();
+			string sP = NewPerson(sName, "Ute");
+			wSelektion oSel = new wSelektion();
+
+			Assert.Equal(new[] { sP }, Search(oSel, 0, "sName", sName.ToLower() + "*").ToArray());
+			Assert.Equal(new[] { sP }, Search(oSel, 0, "sName", sName.ToUpper() + "*").ToArray());
+			tdFunction.Insert_Benutzer(sP, sName, "pw");
+			Assert.Equal(sP, tdFunction.get_Login_User(sName.ToUpper(), "pw"));
 		}
 
 		[Fact]

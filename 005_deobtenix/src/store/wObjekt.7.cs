@@ -37,6 +37,7 @@ namespace de.obtenix.store
 					DataRow row = ds.Tables[i].Rows[j];
 					int iStatus = (int)row["iStatus"];			
 					tf_fa_firma.Text 				= row["sName"].ToString().Trim();
+					tf_fa_zusatz.Text 				= row["sNamenszusatz"].ToString().Trim();
 					tf_fa_strasse.Text				= row["sStrasse"].ToString().Trim();	
 					tf_fa_hsnr.Text 				= row["sHsNr"].ToString().Trim(); 
 					tf_fa_plz.Text 					= row["sPlz"].ToString().Trim();
@@ -364,10 +365,10 @@ namespace de.obtenix.store
 			tb_bank[0, 1] = new SourceGrid2.Cells.Real.ColumnHeader("Kontonummer");
 			tb_bank[0, 1].VisualModel = taDesign.tbHeadLine;			
 			tb_bank.Columns[1].Width = 80;
-			tb_bank[0, 2] = new SourceGrid2.Cells.Real.ColumnHeader("Bank");
+			tb_bank[0, 2] = new SourceGrid2.Cells.Real.ColumnHeader("Bankleitzahl");
 			tb_bank[0, 2].VisualModel = taDesign.tbHeadLine;		
 			tb_bank.Columns[2].Width = 135;
-			tb_bank[0, 3] = new SourceGrid2.Cells.Real.ColumnHeader("Bankleitzahl");
+			tb_bank[0, 3] = new SourceGrid2.Cells.Real.ColumnHeader("Bank");
 			tb_bank[0, 3].VisualModel = taDesign.tbHeadLine;		
 			tb_bank.Columns[3].Width = 82;
 			tb_bank[0, 4] = new SourceGrid2.Cells.Real.ColumnHeader("Ort");

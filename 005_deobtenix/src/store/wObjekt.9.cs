@@ -656,11 +656,11 @@ namespace de.obtenix.store
       {
          if (e.Clicks == 1 && e.Button == MouseButtons.Left)
          {
-            // The current folder is stored before the drag so DragDrop can return to it. This line
-            // is outside the try, so a click on the grid with no selected tree node throws here.
-            this._aktivNode = this.tr_doku.SelectedNodes[0];
             try
             {
+               // The current folder is stored before the drag so DragDrop can return to it; with
+               // no folder selected (a new record) the click does nothing.
+               this._aktivNode = this.tr_doku.SelectedNodes[0];
                ArrayList arrayList = new ArrayList();
                SourceGrid2.RowInfo[] selectedRows = this.tb_doku.Selection.SelectedRows;
                for (int i = 0; i < selectedRows.Length; i++)

@@ -289,7 +289,7 @@ namespace de.obtenix.store
         public System.Windows.Forms.TextBox tf_fa_strasse;
         private System.Windows.Forms.TextBox tf_fa_kn;
         public System.Windows.Forms.ComboBox cb_fa_form;
-        private System.Windows.Forms.TextBox tf_fa_zusatz;
+        public System.Windows.Forms.TextBox tf_fa_zusatz;
         public System.Windows.Forms.TextBox tf_fa_firma;
         private System.Windows.Forms.TextBox tf_fa_debitornr;
         private System.Windows.Forms.TextBox tf_fa_kuerzel;
@@ -545,10 +545,11 @@ namespace de.obtenix.store
 			// characters unmasked.
 			tf_kw.PasswordChar ='●';
 			tf_kw2.PasswordChar ='●';
-			// Tabs 2 and 3 have just been hidden for every record type. The history, bank and
-			// vacation lists are still prepared even though their tabs may not be visible.
+			// Tabs 2 and 3 have just been hidden for every record type. The history, bank,
+			// relation and vacation lists are still prepared even though their tabs may not be visible.
 			Init_History ();
 			Init_Bank ();		
+			Init_Beziehung ();
 			Init_Urlaub ();
 
 			// The same day-calculation list fills both the "from" and the "to" combo.

@@ -420,8 +420,10 @@ namespace de.obtenix.store
 					if (this.rbg_objekte.Text == "Firmen")
 					{
 						// 2 is the constructor argument used for the company record and 1 for the
-						// person record. In this branch only the address fields are copied.
+						// person record. The two name boxes hold "Unternehmung" and "Namenszusatz" here.
 						wObjekt oObjekt = new wObjekt(2,this.oMain);
+						oObjekt.tf_fa_firma.Text = this.tf_pa_vorname.Text;
+						oObjekt.tf_fa_zusatz.Text = this.tf_pa_name.Text;
 						oObjekt.tf_fa_strasse.Text = this.tf_pa_strasse.Text;
 						oObjekt.tf_fa_hsnr.Text = this.tf_pa_hsnr.Text;
 						oObjekt.tf_fa_plz.Text = this.tf_pa_plz.Text;
