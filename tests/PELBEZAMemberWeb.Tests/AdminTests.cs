@@ -174,6 +174,7 @@ namespace PELBEZAMemberWeb.Tests
 			var c = Admin(); string subject = Unique("test");
 			var r = Click(c, c.Get("/admin/Mail_SendGroup.aspx"), "btnSendTest", "EmailTest=mailtest@localhost", "Subject=" + subject, "Content=<b>测试正文</b>", "InHtml=1");
 			Assert.StartsWith("测试邮件发送成功", Alert(r));
+			Assert.DoesNotContain("window.location", r.Body); Assert.Contains("value=\"" + subject + "\"", r.Body); Assert.Contains("&lt;b&gt;测试正文&lt;/b&gt;</textarea>", r.Body);
 			string mail = Pop3.WaitFor(subject);
 			Assert.Contains("text/html", mail); Assert.Contains("<b>测试正文</b>", mail);
 			Assert.StartsWith("测试邮件发送失败", Alert(Click(c, c.Get("/admin/Mail_SendGroup.aspx"), "btnSendTest", "EmailTest=", "Subject=x", "Content=x")));

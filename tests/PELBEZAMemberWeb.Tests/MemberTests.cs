@@ -124,7 +124,8 @@ namespace PELBEZAMemberWeb.Tests
 			var row = Members.Bll.Info(m["MemberID"]);
 			Assert.Equal(new object[] { "张三", 0, "杭州", "310000", "blue", 42, 0, m.Name(), Members.BirthDay },
 				new[] { row["TrueName"], row["Sex"], row["City"], row["Zip"], row["Answer"], row["Point"], row["IsDenied"], row["MemberName"], row["BirthDay"] });
-			Assert.Contains("value=\"杭州\"", c.Get("/Users/ProfileEdit.aspx").Body);
+			string link = System.Text.RegularExpressions.Regex.Match(c.Get("/Users/Default.aspx").Body, "href=\"([^\"]*Users/ProfileEdit.aspx)\">修改资料<").Groups[1].Value;
+			Assert.Contains("value=\"杭州\"", c.Get(link).Body);
 		}
 
 		[Fact]

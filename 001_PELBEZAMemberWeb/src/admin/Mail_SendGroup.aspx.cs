@@ -70,7 +70,7 @@ namespace PELBEZA.MemberWeb.admin
 			{
 				bool Html=Convert.ToBoolean(Convert.ToInt16(InHtml.SelectedValue));
 				Utils.SendMail(EmailTest.Text,EmailTest.Text,Subject.Text,Content.Text,Html?MineLin.Mail.Message.Build.BodyPartFormat.HTML:MineLin.Mail.Message.Build.BodyPartFormat.Text);
-				AlertAndRedir("测试邮件发送成功，请检查邮箱"+EmailTest.Text+"中是否已经收到!","Mail_SendGroup.aspx");
+				DisplayAlert("测试邮件发送成功，请检查邮箱"+EmailTest.Text+"中是否已经收到!");
 			}
 			catch(Exception ex)
 			{

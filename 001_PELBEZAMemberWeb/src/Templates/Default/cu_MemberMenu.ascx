@@ -7,6 +7,7 @@
 <li><a href="<%= Root %>Users/MemberExpend.aspx">积分记录</a></li>
 <li><a href="<%= Root %>Users/MemberMonthly.aspx">包月产品</a></li>
 <li><a href="<%= Root %>Users/Pay.aspx">在线缴费</a></li>
+<li><a href="<%= Root %>Users/ProfileEdit.aspx">修改资料</a></li>
 <li><a href="<%= Root %>Users/ChangePwd.aspx">修改密码</a></li>
 </ul>
 <asp:Repeater ID="Repeater1" runat="server" />
