@@ -109,7 +109,7 @@ using System;
 		/// <param name="refresh">当窗口关闭后，如果设置为true，将刷新调用对话框的页面</param>
 		public void ShowDialog(string url, string options, bool refresh) 
 		{
-			Page.RegisterStartupScript(Guid.NewGuid().ToString(), "<script language=\"JavaScript\">" + GetDialogScript(url, options, refresh) + "</script>");
+			Page.RegisterStartupScript(Guid.NewGuid().ToString(), "<script language=\"JavaScript\">(function(){" + GetDialogScript(url, options, refresh) + "})();</script>");
 		}
 		public string GetDialogScript(string url, string options, bool refresh) 
 		{
