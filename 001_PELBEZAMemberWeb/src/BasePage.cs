@@ -77,7 +77,7 @@ namespace PELBEZA.MemberWeb
 
 		public void ShowDialog(string url,string options,bool refresh)
 		{
-			RegisterStartupScript(Guid.NewGuid().ToString(),"<script language=\"JavaScript\">" + GetDialogScript(url,options,refresh) + "</script>");
+			RegisterStartupScript(Guid.NewGuid().ToString(),"<script language=\"JavaScript\">(function(){" + GetDialogScript(url,options,refresh) + "})();</script>");
 		}
 
 		public string GetDialogScript(string url,string options,bool refresh)
