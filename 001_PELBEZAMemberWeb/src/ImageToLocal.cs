@@ -5,6 +5,7 @@ using System.Web.Security;
 using System.Web.SessionState;
 using System.Text.RegularExpressions;
 using System.Net;
+using System.Net.Sockets;
 using System.IO;
 
 namespace PELBEZA.MemberWeb
@@ -40,9 +41,17 @@ namespace PELBEZA.MemberWeb
 				}
 				if(url.Substring(url.Length-3,3).ToLower()=="swf")
 					return null;
+				if(!IsPublicHost(new Uri(url)))
+					return null;
 				HttpWebRequest req=(HttpWebRequest)WebRequest.Create(url);
+				req.AllowAutoRedirect=false;
 				req.Referer=url.Substring(0,url.LastIndexOf("/")+1);
 				wr=(HttpWebResponse)req.GetResponse(); 
+				if(wr.StatusCode!=HttpStatusCode.OK)
+				{
+					wr.Close();
+					return null;
+				}
 				Stream s=wr.GetResponseStream(); 
 				BinaryReader r=new BinaryReader(s); 
 				byte[] aryBy=new byte[256]; 
@@ -102,6 +111,34 @@ namespace PELBEZA.MemberWeb
 						return false;
 				return true;
 		}
+
+		private bool IsPublicHost(Uri uri)
+		{
+			IPAddress[] addrs = Dns.GetHostAddresses(uri.DnsSafeHost);
+			if(addrs.Length==0)
+				return false;
+			foreach(IPAddress ip in addrs)
+			{
+				if(IPAddress.IsLoopback(ip) || ip.Equals(IPAddress.Any) || ip.Equals(IPAddress.IPv6Any))
+					return false;
+				byte[] b = ip.GetAddressBytes();
+				if(ip.AddressFamily==AddressFamily.InterNetworkV6)
+				{
+					if(ip.IsIPv6LinkLocal || ip.IsIPv6SiteLocal || (b[0] & 0xfe)==0xfc)
+						return false;
+					bool mapped = b[10]==0xff && b[11]==0xff;
+					for(int k=0;k<10;k++)
+						if(b[k]!=0) mapped=false;
+					if(!mapped)
+						continue;
+					b = new byte[]{b[12],b[13],b[14],b[15]};
+				}
+				if(b[0]==0 || b[0]==10 || b[0]==127 || (b[0]==172 && b[1]>=16 && b[1]<=31)
+					|| (b[0]==192 && b[1]==168) || (b[0]==169 && b[1]==254) || (b[0]==100 && b[1]>=64 && b[1]<=127))
+					return false;
+			}
+			return true;
+		}
 		#endregion
 		#region public
 		public void Get()
@@ -132,7 +169,7 @@ namespace PELBEZA.MemberWeb
 				string url = GetImage(distinctlist[i].ToString(),folder + "/" + rndName + i);
 				if(url!=null && url!="")
 				{
-					ht.Add(distinctlist[i].ToString().ToLower(),url);
+					ht[distinctlist[i].ToString().ToLower()]=url;
 					text = text.Replace(distinctlist[i].ToString(),url);
 				}
 			}	
