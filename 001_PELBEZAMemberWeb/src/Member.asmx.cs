@@ -273,7 +273,7 @@ namespace PELBEZA.MemberWeb
         {
             BasePape DES = new BasePape();
             DES.EncryptKey = "YOUR_KEY";
-            DES.InputString = "111111";
+            DES.InputString = Utils.CreateRndStr(20);
             DES.DesEncrypt();
             string Password = DES.OutString;
 

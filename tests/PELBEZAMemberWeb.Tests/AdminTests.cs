@@ -500,7 +500,7 @@ namespace PELBEZAMemberWeb.Tests
 		{
 			string name = Unique("cms");
 			Assert.Equal("1", Soap("Member", "Reg", "MemberName", name));
-			Assert.Equal("true", Soap("Member", "LoginOK", "MemberName", name, "Password", Members.Des("111111")));
+			Assert.Equal("false", Soap("Member", "LoginOK", "MemberName", name, "Password", Members.Des("111111")));
 			Assert.Equal(Members.Bll.Info_Name(name)["MemberID"].ToString(), Soap("Member", "Exists_MemberName", "MemberName", name));
 			Members.Bll.Delete(Members.Bll.Info_Name(name)["MemberID"]);
 		}
