@@ -57,6 +57,7 @@ namespace PELBEZA.MemberWeb.Templates.Default
 			}
 			else
 			{
+				Session.Remove("verifycode");
 				word.Add(txtTrueName.Text,rblSex.SelectedValue,txtTel.Text,txtEmail.Text,txtBody.Text);
 				Response.Redirect("Msg.aspx?msg=" + Server.UrlEncode("留言已成功提交"));
 			}
