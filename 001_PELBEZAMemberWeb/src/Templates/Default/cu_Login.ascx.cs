@@ -72,7 +72,9 @@ namespace PELBEZA.MemberWeb.Templates.Default
 			}
 			else
 			{
-				if(txtVerifyCode.Text.ToUpper()!= Session["verifycode"].ToString().ToUpper())
+				string code=Session["verifycode"].ToString();
+				Session.Remove("verifycode");
+				if(txtVerifyCode.Text.ToUpper()!= code.ToUpper())
 				{
 					DisplayAlert("验证码错误");
 				}
