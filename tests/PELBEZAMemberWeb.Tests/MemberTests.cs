@@ -71,6 +71,8 @@ namespace PELBEZAMemberWeb.Tests
 			Members.Bll.Update(m["MemberID"], "", m.Name(), m["TrueName"], m["Sex"], m["Email2"], m["QuestionID"], m["Answer"], m["BirthDay"], m["Zip"], m["CountryID"], m["ProvinceID"], m["City"], m["Point"], 0, true);
 			var c = new Client();
 			Assert.Contains("此帐号现在被管理员禁止登录", c.LogIn(m.Name(), "secret1").Body);
+			var page = c.Get("/Help.aspx"); string code = c.CheckCode();
+			Assert.Contains("此帐号现在被管理员禁止登录", c.Post(page, "btnLogin.x", "txtMemberName=" + m.Name(), "txtPwd=secret1", "txtVerifyCode=" + code).Body);
 			Assert.DoesNotContain(Auth, c.Cookies.Keys);
 		}
 

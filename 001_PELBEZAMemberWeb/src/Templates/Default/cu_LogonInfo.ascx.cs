@@ -100,7 +100,9 @@ namespace PELBEZA.MemberWeb.Templates.Default
 			}
 			else
 			{
-				if(txtVerifyCode.Text.ToUpper()!= Session["verifycode"].ToString().ToUpper())
+				string code=Session["verifycode"].ToString();
+				Session.Remove("verifycode");
+				if(txtVerifyCode.Text.ToUpper()!= code.ToUpper())
 				{
 					DisplayAlert("验证码错误");
 				}
@@ -115,6 +117,11 @@ namespace PELBEZA.MemberWeb.Templates.Default
 					if (obj!=null && obj!=DBNull.Value)
 					{
 						DataRow drow = member.Info(obj);
+						if (Convert.ToBoolean(drow["IsDenied"]))
+						{
+							DisplayAlert("此帐号现在被管理员禁止登录，请与管理员联系");
+							return;
+						}
 						if (Convert.ToInt32(Main.GetValue("NeedValidEmail"))==1 &&  !Convert.ToBoolean(drow["EmailHasValid"]))
 						{
 							Response.Redirect("~/NeedValidEmail.aspx");
