@@ -185,6 +185,7 @@ namespace PELBEZA.MemberWeb
 			switch (strContentType.ToString().ToLower())
 			{
 				case "image/pjpeg":
+				case "image/jpeg":
 					return ImageFormat.Jpeg;
 				case "image/gif":
 					return ImageFormat.Gif;
@@ -195,6 +196,7 @@ namespace PELBEZA.MemberWeb
 				case "image/x-icon":
 					return ImageFormat.Icon;
 				case "image/x-png":
+				case "image/png":
 					return ImageFormat.Png;
 				case "image/x-emf":
 					return ImageFormat.Emf;
