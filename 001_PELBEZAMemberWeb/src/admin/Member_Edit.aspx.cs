@@ -130,6 +130,11 @@ namespace PELBEZA.MemberWeb.admin
 			try
 			{
 				dpQuestion.SelectedValue=memberinfo["QuestionID"].ToString();
+			}
+			catch{}
+
+			try
+			{
 				dpCountry.SelectedValue=memberinfo["CountryID"].ToString();
 				dpProvince.SelectedValue=memberinfo["ProvinceID"].ToString();
 			}

@@ -73,6 +73,10 @@ namespace PELBEZA.MemberWeb.Templates.Default
 			try
 			{
 				dpQuestion.SelectedValue=memberinfo["QuestionID"].ToString();
+			}
+			catch{}
+			try
+			{
 				dpCountry.SelectedValue=memberinfo["CountryID"].ToString();
 				dpProvince.SelectedValue=memberinfo["ProvinceID"].ToString();
 			}
