@@ -52,9 +52,9 @@ namespace PELBEZA.MemberWeb.admin
 				foreach(DataRow dr in ds.Tables[0].Rows)
 				{
 					jstrs += string.Format("arr[{0}]=new Array('{1}','{2}','{3}');\r\n",i,
-						dr["ProductName"].ToString(),
-						dr["ProductNO"].ToString(),
-						dr["HomePage"].ToString());
+						JsEscape(dr["ProductName"].ToString()),
+						JsEscape(dr["ProductNO"].ToString()),
+						JsEscape(dr["HomePage"].ToString()));
 					i++;
 				}
 			}
@@ -67,6 +67,19 @@ namespace PELBEZA.MemberWeb.admin
 			}
 
 			AlertAndRedir("成功生成"+Root+"js/admin.js文件","Product_JS.aspx");
+		}
+
+		private static string JsEscape(string s)
+		{
+			StringBuilder sb = new StringBuilder(s.Length);
+			foreach(char c in s)
+			{
+				if(c=='\\' || c=='\'' || c=='"' || c=='<' || c=='>' || c=='&' || c < ' ' || c=='\u2028' || c=='\u2029')
+					sb.AppendFormat("\\u{0:x4}",(int)c);
+				else
+					sb.Append(c);
+			}
+			return sb.ToString();
 		}
 	}
 }
