@@ -544,11 +544,11 @@ namespace MineLin.Mail.Message.Parse
 								part2.g_ = stream2.Position;
 								// Any line that contains "end" closes the block, including data
 								// lines where it happens to appear.
-								while(str != null && str.IndexOf("end") == -1)
+								do
 								{
 									part2.length_ = stream2.Position - part2.g_;
 									str = stream2.GetLine();
-								}
+								} while(str != null && str.IndexOf("end") == -1);
 
 								point = new BodyPoint();
 								point.nSize = stream2.Position;
