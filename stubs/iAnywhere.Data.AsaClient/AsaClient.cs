@@ -41,7 +41,18 @@ namespace iAnywhere.Data.AsaClient
 
 		public void Close() { Npg.Close(); }
 
+		public AsaTransaction BeginTransaction() { return new AsaTransaction(Npg.BeginTransaction()); }
+
 		public void Dispose() { Npg.Dispose(); }
+	}
+
+	public sealed class AsaTransaction
+	{
+		internal readonly NpgsqlTransaction Npg;
+
+		internal AsaTransaction(NpgsqlTransaction transaction) { Npg = transaction; }
+
+		public void Commit() { Npg.Commit(); }
 	}
 
 	public sealed class AsaParameter
@@ -74,7 +85,7 @@ namespace iAnywhere.Data.AsaClient
 	}
 
 	/// <summary>
-	/// Binds the parameters to the "?" placeholders by position; a "LOCK TABLE" statement runs inside a transaction.
+	/// Binds the parameters to the "?" placeholders by position; the command runs in the connection's open transaction, if any.
 	/// </summary>
 	public sealed class AsaCommand
 	{
@@ -92,6 +103,8 @@ namespace iAnywhere.Data.AsaClient
 		{
 			get { return _parameters; }
 		}
+
+		public AsaTransaction Transaction { get; set; }
 
 		internal static NpgsqlCommand Build(string sql, AsaParameterCollection parameters, NpgsqlConnection connection)
 		{
@@ -134,18 +147,7 @@ namespace iAnywhere.Data.AsaClient
 
 		public int ExecuteNonQuery()
 		{
-			NpgsqlCommand cmd = Build(_sql, _parameters, _connection.Npg);
-			if (!_sql.TrimStart().StartsWith("LOCK TABLE", StringComparison.OrdinalIgnoreCase))
-			{
-				return cmd.ExecuteNonQuery();
-			}
-			using (NpgsqlTransaction t = _connection.Npg.BeginTransaction())
-			{
-				cmd.Transaction = t;
-				int r = cmd.ExecuteNonQuery();
-				t.Commit();
-				return r;
-			}
+			return Build(_sql, _parameters, _connection.Npg).ExecuteNonQuery();
 		}
 
 		public AsaDataReader ExecuteReader()
@@ -166,6 +168,11 @@ namespace iAnywhere.Data.AsaClient
 		public bool Read()
 		{
 			return _reader.Read();
+		}
+
+		public void Close()
+		{
+			_reader.Close();
 		}
 
 		/// <summary>

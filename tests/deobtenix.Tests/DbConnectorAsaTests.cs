@@ -13,6 +13,13 @@ namespace deobtenix.Tests
 	[Collection("crm")]
 	public class DbConnectorAsaTests
 	{
+		private readonly CrmFixture _db;
+
+		public DbConnectorAsaTests(CrmFixture db)
+		{
+			_db = db;
+		}
+
 		[Fact]
 		public void NewId_CountsUpPerServerAndType()
 		{
@@ -24,6 +31,10 @@ namespace deobtenix.Tests
 			Assert.EndsWith("00108", s1);
 			Assert.StartsWith("0000", s1);
 			Assert.Equal(Convert.ToInt32(s1.Substring(4, 7), 16) + 1, Convert.ToInt32(s2.Substring(4, 7), 16));
+
+			// A type with no counter row yet gets one, so it counts up too.
+			_db.Exec("DELETE FROM sys_ids WHERE sObjektTyp = ?", "20");
+			Assert.NotEqual(wMain.oDbC.get_New_ID("0000", 0x20), wMain.oDbC.get_New_ID("0000", 0x20));
 		}
 
 		[Fact]

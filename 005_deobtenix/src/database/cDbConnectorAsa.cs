@@ -179,10 +179,12 @@ namespace de.obtenix.database
             string sObjektTyp = de.obtenix.tools.taSmall.get_AddZero_int_to_Hex(iObjektTyp, 2);
             string sServer = de.obtenix.tools.taSmall.get_AddZero_int_to_Hex(System.Convert.ToInt32(de.obtenix.store.wMain.oSql.hServer), 3);
 
-            // Stays -1 when the lock fails, and then the counter step is skipped.
+            // Stays -1 until the counter row is read.
             int iAktId = -1;
 
             bool bLock = false;
+
+            AsaTransaction t = null;
 
             AsaConnection c = new AsaConnection(de.obtenix.store.wMain.oSql.sDatabaseString);
 
@@ -190,18 +192,21 @@ namespace de.obtenix.database
 
             try
             {
-                string sSQL = "LOCK TABLE sys_ids IN SHARE MODE";
+                string sSQL = "LOCK TABLE sys_ids IN EXCLUSIVE MODE";
 
                 AsaCommand ac = new AsaCommand(sSQL, c);
 
                 c.Open();
+                t = c.BeginTransaction();
+                ac.Transaction = t;
                 ac.ExecuteNonQuery();
-                c.Close();
 
                 bLock = true;
             }
             catch (Exception)
             {
+                c.Close();
+                throw;
             }
             #endregion
             #region Eintrag ermitteln und um 1 erhöhen
@@ -214,10 +219,10 @@ namespace de.obtenix.database
 
                     AsaCommand ac = new AsaCommand(sSQL, c);
 
+                    ac.Transaction = t;
                     ac.Parameters.Add("sServer", sServer);
                     ac.Parameters.Add("sObjektTyp", sObjektTyp);
 
-                    c.Open();
                     AsaDataReader ar = ac.ExecuteReader();
 
                     // Only the last matching row is kept. With no row, iAktId stays -1 and becomes
@@ -229,7 +234,7 @@ namespace de.obtenix.database
                         int iMaxId = (int)ar["iMaxId"];
                     }
 
-                    c.Close();
+                    ar.Close();
 
                     // The incremented value is written back and also used in the returned ID.
                     iAktId = iAktId + 1;
@@ -237,17 +242,32 @@ namespace de.obtenix.database
                     sSQL = "UPDATE sys_ids SET iAktId = ? WHERE sServer = ? AND sObjektTyp = ?";
                     ac = new AsaCommand(sSQL, c);
 
+                    ac.Transaction = t;
                     ac.Parameters.Add("iAktId", iAktId);
                     ac.Parameters.Add("sServer", sServer);
                     ac.Parameters.Add("sObjektTyp", sObjektTyp);
 
-                    c.Open();
                     int i = ac.ExecuteNonQuery();
+
+                    if (i == 0)
+                    {
+                        sSQL = "INSERT INTO sys_ids (iAktId, iMaxId, sServer, sObjektTyp) VALUES (?, ?, ?, ?)";
+                        ac = new AsaCommand(sSQL, c);
+                        ac.Transaction = t;
+                        ac.Parameters.Add("iAktId", iAktId);
+                        ac.Parameters.Add("iMaxId", 0xFFFFFFF);
+                        ac.Parameters.Add("sServer", sServer);
+                        ac.Parameters.Add("sObjektTyp", sObjektTyp);
+                        ac.ExecuteNonQuery();
+                    }
+
+                    t.Commit();
                     c.Close();
                 }
                 catch (Exception)
                 {
                     c.Close();
+                    throw;
                 }
             }
             #endregion
