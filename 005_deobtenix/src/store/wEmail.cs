@@ -941,6 +941,10 @@ namespace de.obtenix.store
 					oAdresse.bDelete = true;
 					alNew.Add(oAdresse);
 				}
+				for (int i = 0; i < sEmail.Length; i++)
+				{
+					sEmail[i] = sEmail[i].Trim();
+				}
 
 				//neue Adressen hinzu
 				for (int i = 0; i < sEmail.Length; i++)
@@ -991,6 +995,10 @@ namespace de.obtenix.store
 					oAdresse.bDelete = true;
 					alNew.Add(oAdresse);
 				}
+				for (int i = 0; i < sEmail.Length; i++)
+				{
+					sEmail[i] = sEmail[i].Trim();
+				}
 
 				//neue Adressen hinzu
 				for (int i = 0; i < sEmail.Length; i++)
@@ -1038,6 +1046,10 @@ namespace de.obtenix.store
 				{
 					oAdresse.bDelete = true;
 					alNew.Add(oAdresse);
+				}
+				for (int i = 0; i < sEmail.Length; i++)
+				{
+					sEmail[i] = sEmail[i].Trim();
 				}
 
 				//neue Adressen hinzu
@@ -1353,7 +1365,12 @@ namespace de.obtenix.store
 			Sort_Sendefeld(this.tf_bcc.Text, 2);
 			if (this.alTO.alAdresse.Count > 0 | this.alCC.alAdresse.Count > 0 | this.alBCC.alAdresse.Count > 0)
 			{
-				cKonto oKonto = new cKonto();
+				cKonto oKonto = (cKonto)(this.ucMail.Toolbars[0].Tools["Konto"] as ComboBoxTool).Value;
+				if (oKonto == null)
+				{
+					MessageBox.Show(this, "kein Konto ausgewählt", "Hinweis", MessageBoxButtons.OK, MessageBoxIcon.Information);
+					return;
+				}
 				// Excludes the header row: 3 grid rows mean 2 attachments.
 				int iCount = this.tb_attach.RowsCount-1;
 				// Status 1 deletes the earlier stored rows for sObjekt and keeps the id if it has
