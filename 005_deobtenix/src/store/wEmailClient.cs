@@ -74,6 +74,7 @@ namespace de.obtenix.store
       /// </summary>
       public void Init_EC()
       {
+         bool bPELoaded = false;
          try
          {
             de.obtenix.tools.cTree oTree = de.obtenix.database.tdFunction.get_Emails_Trees(0);
@@ -82,6 +83,7 @@ namespace de.obtenix.store
                this.Set_DokuTree(oTree.bufTree, this.trPE);
                this.iCounterPE = oTree.iTreeNodes;
             }
+            bPELoaded = true;
             oTree = de.obtenix.database.tdFunction.get_Emails_Trees(2);
             if (oTree.bufTree.Length > 0)
             {
@@ -91,6 +93,12 @@ namespace de.obtenix.store
          }
          catch (Exception)
          {
+            // A tree that could not be loaded must not be saved over the stored one, so its
+            // folder commands stay disabled.
+            this.ultraToolbarsManager1.Tools["PEneu"].SharedProps.Enabled = bPELoaded;
+            this.ultraToolbarsManager1.Tools["PElöschen"].SharedProps.Enabled = bPELoaded;
+            this.ultraToolbarsManager1.Tools["GEneu"].SharedProps.Enabled = false;
+            this.ultraToolbarsManager1.Tools["GElöschen"].SharedProps.Enabled = false;
          }
 
          try
