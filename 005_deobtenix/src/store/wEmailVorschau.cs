@@ -111,9 +111,11 @@ namespace de.obtenix.store
 			// Grid row is list index + 1, because row 0 is the header.
 			for (int i = 0; i < alMails.Count; i++) {
 				// A bad entry (not an EmailMessage, no From address, empty imageList1) is reported
-				// in a message box and that row is skipped. The loop then goes on with the next
+				// in a message box and its row stays empty. The loop then goes on with the next
 				// mail.
 				try {
+					row = i + 1;
+					tb_vorschau.Rows.Insert(row);
 					MineLin.Mail.Message.Parse.EmailMessage m = (MineLin.Mail.Message.Parse.EmailMessage) alMails[i];
 					
 					string sender = m.From[0].Name;
@@ -121,8 +123,6 @@ namespace de.obtenix.store
 					if (sender.Trim().Length == 0)
 						sender = m.From[0].Email;
 
-					row = i + 1;
-					tb_vorschau.Rows.Insert(row);
 					tb_vorschau[row, 0] = new CheckBox(false);
 					tb_vorschau[row, 1] = new Cell(sender);
 					tb_vorschau[row, 2] = new Cell(m.Subject);
