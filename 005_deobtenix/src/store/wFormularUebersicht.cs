@@ -293,7 +293,7 @@ namespace de.obtenix.store
 					try
 					{
 						// With no row selected, indexing throws and the catch ends the action
-						// without a message. The header row has no Tag, so its cast gives null and
+						// with an error message. The header row has no Tag, so its cast gives null and
 						// the name lookup throws.
 						int pos = tb_formulare.Selection.SelectedRows[0].Index;
 						cFile oFile = (cFile)(tb_formulare[pos,1].Tag);
@@ -302,14 +302,18 @@ namespace de.obtenix.store
 							"Löschen",MessageBoxButtons.YesNo, MessageBoxIcon.Question)==DialogResult.Yes)
 						{
 							// All three deletions use the same sObjekt key. If one throws, the
-							// later ones are skipped and the list is not rebuilt.
+							// later ones are skipped and the catch reports it and rebuilds the list.
 							database.tdFunction.Delete_Formular(oFile.sObjekt);
 							database.tdFunction.Delete_Formular_Felder(oFile.sObjekt);
 							database.tdFunction.Delete_File(oFile.sObjekt);
 							this.Init_Formulare();
 						}
 					}
-					catch(Exception){}
+					catch(Exception ex)
+					{
+						MessageBox.Show(this, ex.Message, "Löschen", MessageBoxButtons.OK, MessageBoxIcon.Error);
+						this.Init_Formulare();
+					}
 					break;
 
 				case "_FIMSWO":
