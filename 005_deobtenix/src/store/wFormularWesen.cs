@@ -1001,7 +1001,16 @@ namespace de.obtenix.store
 		/// </summary>
 		private void CheckFile()
 		{
-			FileInfo fiOFile = new System.IO.FileInfo( tf_datei.Text.Trim() );
+			FileInfo fiOFile;
+			try
+			{
+				fiOFile = new System.IO.FileInfo( tf_datei.Text.Trim() );
+			}
+			catch( Exception )
+			{
+				wco_form.EnableNextButton = Status.No;
+				return;
+			}
 			
 			if( !fiOFile.Exists )
 			{
