@@ -225,6 +225,8 @@ namespace Infragistics.Win.UltraWinToolbars
 			Changed();
 		}
 
+		public bool Exists(string key) { return this[key] != null; }
+
 		public void Clear() { list.Clear(); Changed(); }
 		public IEnumerator GetEnumerator() { return list.GetEnumerator(); }
 

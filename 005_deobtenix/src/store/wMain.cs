@@ -329,7 +329,9 @@ namespace de.obtenix.store
 				_Anwendung0.Key = sKeyIcon;
 				// Removing before adding lets the list be rebuilt on later calls without adding a
 				// second tool under an existing key.
-				this.umHeader.Tools.Remove(_Anwendung0);
+				if (this.umHeader.Tools.Exists(sKeyIcon)) {
+					this.umHeader.Tools.Remove(this.umHeader.Tools[sKeyIcon]);
+				}
 				this.umHeader.Tools.Add(_Anwendung0);
 				umHeader.Toolbars[2].Tools.AddTool(sKeyIcon);
 			}
