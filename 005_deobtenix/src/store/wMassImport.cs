@@ -406,9 +406,8 @@ namespace de.obtenix.store
 
                 if (bFill)
                 {
-                    // Drops the last four characters, which assumes a dot plus a three-letter
-                    // extension: "bericht.pdf" becomes "bericht".
-                    tb_doku[c, 3] = new SourceGrid2.Cells.Real.Cell(sFile.Substring(0, sFile.Length - 4));
+                    // Drops the extension: "bericht.pdf" becomes "bericht".
+                    tb_doku[c, 3] = new SourceGrid2.Cells.Real.Cell(System.IO.Path.GetFileNameWithoutExtension(sFile));
                 }
                 else
                 {
@@ -521,10 +520,17 @@ namespace de.obtenix.store
                     if ((bool)tb_doku[i, 4].Value && tb_doku[i, 4].Tag is bool && (bool)tb_doku[i, 4].Tag)
                     {
                         string sFile = (string)tb_doku[i, 0].Tag;
-                        System.IO.FileInfo fileDelete = new System.IO.FileInfo(sFile);
-                        fileDelete.Delete();
-                        rt_protokoll.Text = rt_protokoll.Text + "Datei: " + sFile + " gelöscht\n";
-                        tb_doku[i, 0].Tag = "1";
+                        try
+                        {
+                            System.IO.FileInfo fileDelete = new System.IO.FileInfo(sFile);
+                            fileDelete.Delete();
+                            rt_protokoll.Text = rt_protokoll.Text + "Datei: " + sFile + " gelöscht\n";
+                            tb_doku[i, 0].Tag = "1";
+                        }
+                        catch (Exception)
+                        {
+                            rt_protokoll.Text = rt_protokoll.Text + "Datei: " + sFile + " nicht gelöscht\n";
+                        }
 
                     }
                 }
@@ -661,7 +667,7 @@ namespace de.obtenix.store
                         break;
                     }
                 case "entfernen":
-                    if (tb_doku.Selection.SelectedColumns[0].Index == 1)
+                    if (tb_doku.Selection.SelectedColumns.Length > 0 && tb_doku.Selection.SelectedColumns[0].Index == 1)
                     {
                         for (int i = 0; i < tb_doku.Selection.SelectedRows.Length; i++)
                         {
