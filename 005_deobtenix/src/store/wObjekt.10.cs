@@ -295,6 +295,8 @@ namespace de.obtenix.store
                 // between start and end on the same day. Only Hours and Minutes are shown and
                 // returned, so any full days in the span are dropped.
                 TimeSpan timeSpan2 = timeSpan1.Subtract(new TimeSpan(Convert.ToInt32(this.nm_zeit_pause.Value), Convert.ToInt32(this.nm_zeit_pausemin.Value), 0));
+                if (timeSpan2 < TimeSpan.Zero)
+                    timeSpan2 = TimeSpan.Zero;
                 this.tf_zeit_gesamt.Text = timeSpan2.Hours.ToString() + " Std " + timeSpan2.Minutes.ToString() + " Min";
                 return timeSpan2;
             }
