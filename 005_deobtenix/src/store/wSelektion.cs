@@ -724,7 +724,7 @@ namespace de.obtenix.store
                         if (okay)
                         {
                             iRow++;
-                            oOb.iObjektTyp = 2;
+                            oOb.iObjektTyp = 1;
 
                             tb_sel.Rows.Insert(iRow);
                             tb_sel[iRow, 0] = new SourceGrid2.Cells.Real.Cell(oOb.get_Name());
