@@ -1526,11 +1526,10 @@ namespace de.obtenix.store {
 						}
 						if(asSplit[0].IndexOf("SUMMARY")>-1){
 							string[] asSummary=asSplit[0].Split(';');
-							// A SUMMARY line is only taken when it carries parameters after a
-							// semicolon; a plain "SUMMARY:text" line has asSummary.Length 1 and is
-							// ignored here.
-							if(asSummary.Length>1){
-								if(asSummary[1].ToUpper()=="ENCODING=QUOTED-PRINTABLE"){
+							// A plain "SUMMARY:text" line has asSummary.Length 1 and takes the
+							// value as it stands.
+							if(asSummary.Length>0){
+								if(asSummary.Length>1 && asSummary[1].ToUpper()=="ENCODING=QUOTED-PRINTABLE"){
 									// The quoted-printable branch reads only asSplit[1], so text
 									// after a second colon in the value is dropped there, unlike
 									// the sPart2 branch.
@@ -1543,8 +1542,8 @@ namespace de.obtenix.store {
 						}
 						if(asSplit[0].IndexOf("LOCATION")>-1){
 							string[] asSumCat=asSplit[0].Split(';');
-							if(asSumCat.Length>1){
-								if(asSumCat[1].ToUpper()=="ENCODING=QUOTED-PRINTABLE"){
+							if(asSumCat.Length>0){
+								if(asSumCat.Length>1 && asSumCat[1].ToUpper()=="ENCODING=QUOTED-PRINTABLE"){
 									cT.cb_ort.Text=taSmall.Convert_SonderZeichen(asSplit[1]);
 								}
 								else{
@@ -1554,8 +1553,8 @@ namespace de.obtenix.store {
 						}
 						if(asSplit[0].IndexOf("DESCRIPTION")>-1){
 							string[] asDesc=asSplit[0].Split(';');
-							if(asDesc.Length>1){
-								if(asDesc[1].ToUpper()=="ENCODING=QUOTED-PRINTABLE"){
+							if(asDesc.Length>0){
+								if(asDesc.Length>1 && asDesc[1].ToUpper()=="ENCODING=QUOTED-PRINTABLE"){
 									cT.rt_desc.Text=taSmall.Convert_SonderZeichen(asSplit[1]);
 								}
 								else{
