@@ -243,6 +243,7 @@ namespace deobtenix.Tests
 			cStdMonat oMonat = tdFunction.get_Objekt_Monat(sMA, "20250301");
 			Assert.Equal("11:45", oMonat.sZeitStdMin);
 			Assert.Equal("160", oMonat.sVorgabe);
+			Assert.Equal("160:00", oMonat.sVorgabeStdMin);
 
 			tdFunction.Delete_ZeitErfassung(sMA, "20250312", "0800", "1615");
 			tdFunction.Update_ZeitMonat(sMA, "20250312", "160");

@@ -58,8 +58,9 @@ namespace de.obtenix.tools
 
                 try
                 {
-                    sStd = sVorgabe.Split(',')[0];
-                    sMin = sVorgabe.Split(',')[1];
+                    string[] aTeile = sVorgabe.Replace('.', ',').Split(',');
+                    sStd = aTeile[0];
+                    sMin = aTeile.Length > 1 ? aTeile[1] : "";
 
                     if (sMin.Length == 1)
                     {
@@ -67,8 +68,8 @@ namespace de.obtenix.tools
                     }
                     else if (sMin.Length == 0)
                     {
-                        // A trailing comma with no digits after it means whole hours, e.g. "8,"
-                        // gives "8:00".
+                        // No comma, or a trailing comma with no digits after it, means whole hours,
+                        // e.g. "8" or "8," gives "8:00".
                         sAusgabe = sStd + ":00";
                         return sAusgabe;
                     }
