@@ -94,12 +94,13 @@ namespace de.obtenix.tools
         //So wird der Bemerkungstext in der Box angezeigt
         public override string ToString()
         {
-            // Shows only the first line. The character just before "\n" is dropped as well, which
+            // Shows only the first line. A "\r" just before "\n" is dropped as well, which
             // removes the "\r" of a "\r\n" break: "Anruf\r\nDetails" shows as "Anruf".
             if (sText.IndexOf("\n") > -1)
             {
                 int i = sText.IndexOf("\n");
-                return sText.Substring(0, i - 1);
+                if (i > 0 && sText[i - 1] == '\r') i--;
+                return sText.Substring(0, i);
             }
             else
             {
