@@ -448,7 +448,7 @@ namespace de.obtenix.tools
             {
                 DateTime dt = System.DateTime.Now;
                 Boolean Result = true;
-                while (pro[0].MainWindowHandle.ToInt32() != 0)
+                while (true)
                 {
                     Boolean bRetour = wMain.oDbC.TestDatabase(wMain.oSql);
                     if (bRetour)
@@ -484,7 +484,7 @@ namespace de.obtenix.tools
             sT1 = sT1.Replace("=C4", "Ä");
             sT1 = sT1.Replace("=D6", "Ö");
             sT1 = sT1.Replace("=DC", "Ü");
-            sT1 = sT1.Replace("=20", "\n");
+            sT1 = sT1.Replace("=20", " ");
             sT1 = sT1.Replace("=DF", "ß");
             sT1 = sT1.Replace("=80", "€");
             sT1 = sT1.Replace("=\r\n", "");
