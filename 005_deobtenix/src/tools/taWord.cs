@@ -137,6 +137,7 @@ namespace de.obtenix.tools
             }
             catch (System.Exception exc)
             {
+                MessageBox.Show(oMain, exc.Message, "MS Word", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             Doc.Application.WindowState=WdWindowState.wdWindowStateNormal;            
         }
