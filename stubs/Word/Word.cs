@@ -659,7 +659,7 @@ namespace Word
 
 		/// <summary>
 		/// Searches forward from the selection (the whole document when it is selected); Wrap 1 goes on from the
-		/// start. A match becomes the selection; ReplaceWith given replaces it.
+		/// start. A match becomes the selection; Replace 1 puts ReplaceWith in its place, Replace 2 every match.
 		/// </summary>
 		public bool Execute([Optional] ref object FindText, [Optional] ref object MatchCase, [Optional] ref object MatchWholeWord, [Optional] ref object MatchWildcards, [Optional] ref object MatchSoundsLike, [Optional] ref object MatchAllWordForms, [Optional] ref object Forward, [Optional] ref object Wrap, [Optional] ref object Format, [Optional] ref object ReplaceWith, [Optional] ref object Replace)
 		{
@@ -688,9 +688,11 @@ namespace Word
 				break;
 			}
 			if (!found) return false;
-			if (Given(ReplaceWith))
+			if (Given(ReplaceWith) && Given(Replace) && Convert.ToInt32(Replace) > 0)
 			{
 				_sel.Text = ReplaceWith.ToString();
+				if (Convert.ToInt32(Replace) == 2)
+					Execute(ref FindText, ref MatchCase, ref MatchWholeWord, ref MatchWildcards, ref MatchSoundsLike, ref MatchAllWordForms, ref Forward, ref Wrap, ref Format, ref ReplaceWith, ref Replace);
 			}
 			return true;
 		}

@@ -103,6 +103,7 @@ namespace TeklaTXS.Tests
             Assert.Equal(new string[] { "@Logo", null }, w.GetImageParameters(null));
 
             w.SetParameterPicture("@Logo", bild);
+            w.SetParameterPicture("@Logo", bild);
             string neu = Path.Combine(_dir, "mitbild.doc");
             w.SaveAs(neu);
             w.CleanUp();

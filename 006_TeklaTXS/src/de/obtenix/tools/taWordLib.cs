@@ -178,8 +178,8 @@ namespace de.obtenix.tools
 
         /// <summary>
         /// The picture is first inserted at the document default position, then cut and pasted over
-        /// the first match of "&lt;&lt;Parameter&gt;&gt;". If the marker is not found, the paste
-        /// lands on the whole-document selection left by the preceding Select.
+        /// the first match of "&lt;&lt;Parameter&gt;&gt;". If the marker is not found, nothing
+        /// is pasted.
         /// </summary>
         public void SetParameterPicture(string Parameter, string FileName)
         {
@@ -220,7 +220,7 @@ namespace de.obtenix.tools
             object find = LateBinding.LateGet(LateBinding.LateGet(this.wapp, null, "Selection", new object[0], null, null), null, "Find", new object[0], null, null);
             object[] findArgs = new object[] { RuntimeHelpers.GetObjectValue(findText), RuntimeHelpers.GetObjectValue(matchCase) };
             bool[] findCopyBack = new bool[] { true, true };
-            LateBinding.LateCall(find, null, "Execute", findArgs, null, findCopyBack);
+            bool found = BooleanType.FromObject(LateBinding.LateGet(find, null, "Execute", findArgs, null, findCopyBack));
             if (findCopyBack[1])
             {
                 matchCase = RuntimeHelpers.GetObjectValue(findArgs[1]);
@@ -229,7 +229,10 @@ namespace de.obtenix.tools
             {
                 findText = RuntimeHelpers.GetObjectValue(findArgs[0]);
             }
-            LateBinding.LateCall(LateBinding.LateGet(this.wapp, null, "Selection", new object[0], null, null), null, "Paste", new object[0], null, null);
+            if (found)
+            {
+                LateBinding.LateCall(LateBinding.LateGet(this.wapp, null, "Selection", new object[0], null, null), null, "Paste", new object[0], null, null);
+            }
         }
 
         public void SetParameterText(string Parameter, string Text)
@@ -253,11 +256,10 @@ namespace de.obtenix.tools
             // Wrap value 1 lets the search continue past the end of the selection.
             object[] wrapArgs = new object[] { 1 };
             LateBinding.LateSetComplex(LateBinding.LateGet(LateBinding.LateGet(this.wapp, null, "Selection", new object[0], null, null), null, "Find", new object[0], null, null), null, "Wrap", wrapArgs, null, false, true);
-            // The tenth positional argument of Find.Execute is the replacement text. Only one
-            // replace mode is passed, so the number of occurrences replaced follows Word's default
-            // for Execute.
-            object[] args = new object[] { vk_find, RuntimeHelpers.GetObjectValue(missing), RuntimeHelpers.GetObjectValue(missing), RuntimeHelpers.GetObjectValue(missing), RuntimeHelpers.GetObjectValue(missing), RuntimeHelpers.GetObjectValue(missing), RuntimeHelpers.GetObjectValue(missing), RuntimeHelpers.GetObjectValue(missing), RuntimeHelpers.GetObjectValue(missing), vk_replace };
-            bool[] copyBack = new bool[] { true, true, true, true, true, true, true, true, true, true };
+            // The tenth positional argument of Find.Execute is the replacement text. The eleventh,
+            // replace mode 2, replaces every occurrence.
+            object[] args = new object[] { vk_find, RuntimeHelpers.GetObjectValue(missing), RuntimeHelpers.GetObjectValue(missing), RuntimeHelpers.GetObjectValue(missing), RuntimeHelpers.GetObjectValue(missing), RuntimeHelpers.GetObjectValue(missing), RuntimeHelpers.GetObjectValue(missing), RuntimeHelpers.GetObjectValue(missing), RuntimeHelpers.GetObjectValue(missing), vk_replace, 2 };
+            bool[] copyBack = new bool[] { true, true, true, true, true, true, true, true, true, true, true };
             LateBinding.LateCall(LateBinding.LateGet(LateBinding.LateGet(this.wapp, null, "Selection", new object[0], null, null), null, "Find", new object[0], null, null), null, "Execute", args, null, copyBack);
             if (copyBack[9])
             {
