@@ -4,16 +4,16 @@ using MineLin.Mail.Pop3;
 
 namespace MineLin.Mail.SSL {
 	/// <summary>
-	/// Turns raw receives into CRLF-terminated lines. Anything not yet consumed stays in b_ between
+	/// Turns raw receives into CRLF-terminated lines. Anything not yet consumed stays in splitter_ between
 	/// calls.
 	/// </summary>
 	internal class TransportReader {
 		int buf_size_ = 4096;	// buffer size for reading from stream
-		BufferSplitter b_ = null;	// for holding the result of data read from the stream
+		BufferSplitter splitter_ = null;	// for holding the result of data read from the stream
 		IPOP3Transport proto_;
 		public TransportReader(IPOP3Transport netStream) {
 			this.proto_ = netStream;
-			b_ = new BufferSplitter();
+			splitter_ = new BufferSplitter();
 		}
 
 		/// <summary>
@@ -23,15 +23,15 @@ namespace MineLin.Mail.SSL {
 		public int Peek() {
 			// Reads from the connection only when the buffer is empty. The byte returned stays
 			// buffered, so the next read still sees it.
-			if (b_.Length <= 0) {
+			if (splitter_.Length <= 0) {
 				int bytes = Fill();
 				if (bytes > 0) {
-					return (int)b_[0];
+					return (int)splitter_[0];
 				} else {
 					return -1;
 				}
 			} else {
-				return (int)b_[0];
+				return (int)splitter_[0];
 			}
 		}
 
@@ -40,7 +40,7 @@ namespace MineLin.Mail.SSL {
 		/// </summary>
 		/// <returns>true if there is data; false otherwise</returns>
 		public bool IsEmpty() {
-			if (b_.Length > 0) {
+			if (splitter_.Length > 0) {
 				return true;
 			}
 			return false;
@@ -52,7 +52,7 @@ namespace MineLin.Mail.SSL {
 		/// <returns>a line of text, without the CrLf</returns>
 		public string GetLine() {
 			int index;
-			while ((index = b_.IndexOfNewLine()) == -1) {
+			while ((index = splitter_.IndexOfNewLine()) == -1) {
 				int bytes = Fill();
 				if (bytes <= 0) {
 					break;
@@ -62,9 +62,9 @@ namespace MineLin.Mail.SSL {
 			// stray CR and LF removed, then null marks the end.
 			if (index == -1) {
 				// if there's still anything left in the stream...
-				if (b_.Length > 0) {
-					String str = b_.ToString().Replace("\n", "").Replace("\r", "");
-					b_.Empty();
+				if (splitter_.Length > 0) {
+					String str = splitter_.ToString().Replace("\n", "").Replace("\r", "");
+					splitter_.Empty();
 					return str;
 				} else { // if we're really at the end...
 					return null;
@@ -75,13 +75,13 @@ namespace MineLin.Mail.SSL {
 			// index 3, five bytes are shifted.
 			index += 2;
 
-			String ln = b_.ShiftToString(index);
+			String ln = splitter_.ShiftToString(index);
 			return ln.Replace("\r\n", "");
 		}
 
 		public byte[] GetBytes() {
 			int index;
-			while ((index = b_.IndexOfNewLine()) == -1) {
+			while ((index = splitter_.IndexOfNewLine()) == -1) {
 				int bytes = Fill();
 				if (bytes <= 0) {
 					break;
@@ -89,9 +89,9 @@ namespace MineLin.Mail.SSL {
 			}
 			if (index == -1) {
 				// if there's still anything left in the stream...
-				if (b_.Length > 0) {
-					byte[] buf = b_.GetBuffer();
-					b_.Empty();
+				if (splitter_.Length > 0) {
+					byte[] buf = splitter_.GetBuffer();
+					splitter_.Empty();
 					return buf;
 				} else { // if we're really at the end...
 					return null;			
@@ -101,7 +101,7 @@ namespace MineLin.Mail.SSL {
 			// The returned bytes keep their trailing CRLF, unlike GetLine.
 			index += 2;
 
-			return b_.Shift(index);
+			return splitter_.Shift(index);
 		}
 
 
@@ -123,7 +123,7 @@ namespace MineLin.Mail.SSL {
 
 			// if some data has been read from the stream
 			if (bytes_read > 0) {
-				b_.Grow(buf, bytes_read);
+				splitter_.Grow(buf, bytes_read);
 				return bytes_read;
 			} else {
 				return 0;

@@ -4,9 +4,9 @@ namespace MineLin.Mail.Message.Parse
 {
 	public class Attachment
 	{
-		private EmailMessagePart p_;
+		private EmailMessagePart part_;
 
-		public Attachment(EmailMessagePart part) { this.p_ = part; }
+		public Attachment(EmailMessagePart part) { this.part_ = part; }
 
 		/// <summary>
 		/// The disposition's filename, else the content type's name, else for an embedded
@@ -16,14 +16,14 @@ namespace MineLin.Mail.Message.Parse
 		{
 			get
 			{
-				if(this.p_.Filename != null && this.p_.Filename.Length > 0)
-					return this.p_.Filename;
-				if(this.p_.Name.Length > 0 || this.p_.Flags != EmailMessagePartFlags.RFC822)
-					return this.p_.Name;
-				return this.p_.getSubject();
+				if(this.part_.Filename != null && this.part_.Filename.Length > 0)
+					return this.part_.Filename;
+				if(this.part_.Name.Length > 0 || this.part_.Flags != EmailMessagePartFlags.RFC822)
+					return this.part_.Name;
+				return this.part_.getSubject();
 			}
 		}
 
-		public void Save(Stream stream, ref bool decoded) { this.p_.DecodePart(stream, ref decoded); }
+		public void Save(Stream stream, ref bool decoded) { this.part_.DecodePart(stream, ref decoded); }
 	}
 }

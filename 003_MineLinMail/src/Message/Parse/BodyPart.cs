@@ -2,14 +2,14 @@ namespace MineLin.Mail.Message.Parse
 {
 	public class BodyPart
 	{
-		private EmailMessagePart p_;
+		private EmailMessagePart part_;
 		private string text_;
 
 
 		/// <summary>
 		/// The text is decoded lazily on first read of BodyText and then cached.
 		/// </summary>
-		public BodyPart(EmailMessagePart part) { this.p_ = part; this.text_ = null; }
+		public BodyPart(EmailMessagePart part) { this.part_ = part; this.text_ = null; }
 		public string BodyText
 		{
 			get
@@ -17,14 +17,14 @@ namespace MineLin.Mail.Message.Parse
 				// A null cache means not yet decoded; a decoded empty string is kept and not
 				// re-read.
 				if(this.text_ == null)
-					this.p_.DecodePart(ref this.text_);
+					this.part_.DecodePart(ref this.text_);
 				return this.text_;
 			}
 		}
 
 		public EmailMessagePart EmailMessagePart
 		{
-			get { return this.p_; }
+			get { return this.part_; }
 		}
 
 		public BodyPartFormat Format
@@ -32,7 +32,7 @@ namespace MineLin.Mail.Message.Parse
 			get
 			{
 				// Matches the exact flag value, so a combined flag value reports Unknown.
-				switch(this.p_.flags_)
+				switch(this.part_.flags_)
 				{
 					case EmailMessagePartFlags.Text:
 						return BodyPartFormat.Text;
@@ -52,7 +52,7 @@ namespace MineLin.Mail.Message.Parse
 
 		public string Charset
 		{
-			get { return this.p_.Charset; }
+			get { return this.part_.Charset; }
 		}
 	}
 }

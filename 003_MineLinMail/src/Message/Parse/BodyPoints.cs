@@ -3,12 +3,12 @@ using MineLin.Mail.Common;
 namespace MineLin.Mail.Message.Parse
 {
     /// <summary>
-    /// Holds the length and body size of a body part.
+    /// Holds the offset and length of one text run of a non-MIME body.
     /// </summary>
     internal class BodyPoint
     {
         public long Length	   = 0;
-        public long nSize      = 0;
+        public long Offset      = 0;
 
         public BodyPoint()
         {

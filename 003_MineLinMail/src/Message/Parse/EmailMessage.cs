@@ -311,9 +311,9 @@ namespace MineLin.Mail.Message.Parse
 
 				if(inStream.peek() == -1)
 					return 0;
-				// g_ is the offset of the first body byte, just after the blank line that ends the
+				// bodyStart_ is the offset of the first body byte, just after the blank line that ends the
 				// headers.
-				part.g_ = inStream.Position;
+				part.bodyStart_ = inStream.Position;
 
 				if(part.Boundary.Length != 0)
 				{
@@ -324,7 +324,7 @@ namespace MineLin.Mail.Message.Parse
 						{
 							// Length is updated before each read, so it stops at the start of the
 							// boundary line and excludes it.
-							part.length_ = inStream.Position - part.g_;
+							part.length_ = inStream.Position - part.bodyStart_;
 							str4 = inStream.GetLine();
 						} while(str4 != null && str4.IndexOf(part.Boundary) == -1);
 
@@ -365,7 +365,7 @@ namespace MineLin.Mail.Message.Parse
 						// part's length ends at that line.
 						if(str3.IndexOf(p2) != -1)
 							break;
-						part.length_ = inStream.Position - part.g_;
+						part.length_ = inStream.Position - part.bodyStart_;
 						str3 = inStream.GetLine();
 					}
 
@@ -503,32 +503,32 @@ namespace MineLin.Mail.Message.Parse
 						// For a multipart message the root length covers everything up to where
 						// the parse stopped.
 						if(p.Boundary.Length > 0)
-							p.length_ = stream2.Position - p.g_;
+							p.length_ = stream2.Position - p.bodyStart_;
 					}
 					else
 					{
-						// Non-MIME body: text runs are recorded as offset and length pairs in b_
+						// Non-MIME body: text runs are recorded as offset and length pairs in bodyPoints_
 						// so uuencoded blocks can be skipped.
 						BodyPoint point = new BodyPoint();
-						point.nSize = stream2.Position;
+						point.Offset = stream2.Position;
 
-						p.b_ = new BodyPointCollection();
-						p.b_.Add(point);
+						p.bodyPoints_ = new BodyPointCollection();
+						p.bodyPoints_.Add(point);
 						p.flags_ = EmailMessagePartFlags.Text;
 						this.NonMime = true;
 						str = stream2.GetLine();
 						while(str != null)
 						{
-							point.Length = stream2.Position - point.nSize;
+							point.Length = stream2.Position - point.Offset;
 							// A "begin 6..." line starts a uuencoded attachment; its permission
 							// digits begin with 6.
 							if(str.StartsWith("begin 6"))
 							{
 								// Ends the current text run before the begin line, which is its
 								// length plus CRLF; runs shorter than 3 bytes are dropped.
-								point.Length = (stream2.Position - point.nSize) - str.Length - 2L;
+								point.Length = (stream2.Position - point.Offset) - str.Length - 2L;
 								if(point.Length < 3L)
-									p.b_.Remove(point);
+									p.bodyPoints_.Remove(point);
 
 								EmailMessagePart part2 = new EmailMessagePart();
 								part2.MessageStream = stream2;
@@ -541,26 +541,26 @@ namespace MineLin.Mail.Message.Parse
 								part2.name_ = strArray[2];
 								part2.flags_ = EmailMessagePartFlags.Attachment;
 								part2.transEncoding_ = "x-uuencode";
-								part2.g_ = stream2.Position;
+								part2.bodyStart_ = stream2.Position;
 								// Any line that contains "end" closes the block, including data
 								// lines where it happens to appear.
 								do
 								{
-									part2.length_ = stream2.Position - part2.g_;
+									part2.length_ = stream2.Position - part2.bodyStart_;
 									str = stream2.GetLine();
 								} while(str != null && str.IndexOf("end") == -1);
 
 								point = new BodyPoint();
-								point.nSize = stream2.Position;
-								p.b_.Add(point);
+								point.Offset = stream2.Position;
+								p.bodyPoints_.Add(point);
 							}
 							str = stream2.GetLine();
 						}
 						// A trailing text run shorter than 2 bytes is dropped.
-						if((stream2.Position - point.nSize) < 2L)
-							p.b_.Remove(point);
+						if((stream2.Position - point.Offset) < 2L)
+							p.bodyPoints_.Remove(point);
 						else
-							point.Length = stream2.Position - point.nSize;
+							point.Length = stream2.Position - point.Offset;
 					}
 					
 					this.EmailMessageParts.Reset();

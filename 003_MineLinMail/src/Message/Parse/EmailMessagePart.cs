@@ -7,8 +7,8 @@ using MineLin.Mail.Common;
 namespace MineLin.Mail.Message.Parse
 {
 	/// <summary>
-	/// One message part, described by its offset (g_) and byte length in the shared MessageStream.
-	/// Non-MIME text instead uses a list of segments in b_.
+	/// One message part, described by its offset (bodyStart_) and byte length in the shared MessageStream.
+	/// Non-MIME text instead uses a list of segments in bodyPoints_.
 	/// </summary>
 	public class EmailMessagePart
 	{
@@ -23,9 +23,9 @@ namespace MineLin.Mail.Message.Parse
 		internal string contentDescription_ = "";
 		internal string charset_ = "";
 		internal string boundary_ = "";
-		internal long g_ = 0L;
+		internal long bodyStart_ = 0L;
 		private MessageStream stream_;
-		internal BodyPointCollection b_;
+		internal BodyPointCollection bodyPoints_;
 		internal string headers_;
 		internal EmailMessagePartFlags flags_;
 		internal string filename_;
@@ -49,10 +49,10 @@ namespace MineLin.Mail.Message.Parse
 		{
 			get
 			{
-				if(this.length_ == 0L && this.b_ != null)
+				if(this.length_ == 0L && this.bodyPoints_ != null)
 				{
-					this.b_.Reset();
-					foreach(BodyPoint point in this.b_)
+					this.bodyPoints_.Reset();
+					foreach(BodyPoint point in this.bodyPoints_)
 					{
 						this.length_ += point.Length;
 					}
@@ -140,14 +140,14 @@ namespace MineLin.Mail.Message.Parse
 				Compare.contains(this.ContentTransEncoding, "7bit") || 
 				Compare.contains(this.ContentTransEncoding, "binary"))
 			{
-				if(this.b_ != null)
+				if(this.bodyPoints_ != null)
 				{
-					this.b_.Reset();
-					foreach(BodyPoint point in this.b_)
+					this.bodyPoints_.Reset();
+					foreach(BodyPoint point in this.bodyPoints_)
 					{
 						try
 						{
-							this.MessageStream.Position = point.nSize;
+							this.MessageStream.Position = point.Offset;
 						}
 						catch(Exception)
 						{ throw new InputStreamException("Could not change source position.");	}
@@ -159,7 +159,7 @@ namespace MineLin.Mail.Message.Parse
 				}
 				try
 				{
-					this.MessageStream.Position = this.g_;
+					this.MessageStream.Position = this.bodyStart_;
 				}
 				catch(Exception)
 				{ throw new InputStreamException("Could not change source position.");	}
@@ -185,7 +185,7 @@ namespace MineLin.Mail.Message.Parse
 			{
 				try
 				{
-					this.MessageStream.Position = this.g_;
+					this.MessageStream.Position = this.bodyStart_;
 				}
 				catch(Exception)
 				{ throw new InputStreamException("Could not change source position."); }
@@ -194,11 +194,11 @@ namespace MineLin.Mail.Message.Parse
 				return;
 			}
 
-			if(this.b_ == null)
+			if(this.bodyPoints_ == null)
 			{
 				try
 				{
-					this.MessageStream.Position = this.g_;
+					this.MessageStream.Position = this.bodyStart_;
 				}
 				catch(Exception)
 				{
@@ -209,12 +209,12 @@ namespace MineLin.Mail.Message.Parse
 				Decoded = false;
 				return;
 			}
-			this.b_.Reset();
-			foreach(BodyPoint point2 in this.b_)
+			this.bodyPoints_.Reset();
+			foreach(BodyPoint point2 in this.bodyPoints_)
 			{
 				try
 				{
-					this.MessageStream.Position = point2.nSize;
+					this.MessageStream.Position = point2.Offset;
 				}
 				catch(Exception)
 				{ throw new InputStreamException("Could not change source position."); }
@@ -265,7 +265,7 @@ namespace MineLin.Mail.Message.Parse
 			System.Security.Cryptography.CryptoStream inputstream = new System.Security.Cryptography.CryptoStream(stream, transform,System.Security.Cryptography.CryptoStreamMode.Write);
 			try
 			{
-				this.MessageStream.Position = this.g_;
+				this.MessageStream.Position = this.bodyStart_;
 			}
 			catch(Exception)
 			{
@@ -290,7 +290,7 @@ namespace MineLin.Mail.Message.Parse
 		{
 			try
 			{
-				this.MessageStream.Position = this.g_;
+				this.MessageStream.Position = this.bodyStart_;
 			}
 			catch(Exception)
 			{ return ""; }
@@ -316,7 +316,7 @@ namespace MineLin.Mail.Message.Parse
 		{
 			try
 			{
-				this.MessageStream.Position = this.g_;
+				this.MessageStream.Position = this.bodyStart_;
 			}
 			catch(Exception)
 			{
@@ -333,7 +333,7 @@ namespace MineLin.Mail.Message.Parse
 			}
 			else
 			{
-				this.MessageStream.Position = this.g_;
+				this.MessageStream.Position = this.bodyStart_;
 			}
 			UUDecoder.DecodeStream(this.MessageStream.Stream, stream, length);
 		}
