@@ -209,12 +209,12 @@ namespace MineLin.Mail.Message.Parse
 
 		/// <summary>
 		/// Reads part headers, sets flags, records where the body starts, then recurses into nested
-		/// boundaries or moves to the next sibling part. p2 is the enclosing boundary; an empty one
-		/// means the part runs to the end of the stream.
+		/// boundaries or moves to the next sibling part. An empty enclosingBoundary means the part
+		/// runs to the end of the stream.
 		/// </summary>
-		private int parsePart(MessageStream inStream, EmailMessagePart p1, string p2, EmailMessagePartFlags flags)
+		private int parsePart(MessageStream inStream, EmailMessagePart firstPart, string enclosingBoundary, EmailMessagePartFlags flags)
 		{
-			EmailMessagePart part = p1;
+			EmailMessagePart part = firstPart;
 
 			// Mime Header
 			while(true)
@@ -225,22 +225,22 @@ namespace MineLin.Mail.Message.Parse
 				// continuation lines are joined with CRLF before the header is parsed.
 				while(str != null && str.Length > 0)
 				{
-					string str2 = inStream.GetLine();
+					string nextLine = inStream.GetLine();
 
-					while(str2 != null && (str2.StartsWith("\t") || str2.StartsWith(" ")))
+					while(nextLine != null && (nextLine.StartsWith("\t") || nextLine.StartsWith(" ")))
 					{
-						str = str + "\r\n" + str2;
-						str2 = inStream.GetLine();
+						str = str + "\r\n" + nextLine;
+						nextLine = inStream.GetLine();
 					}
 
 					header.Append(str);
 					// CRLF is added only between header lines, so the stored header text has no
 					// trailing line break.
-					if(str2 != null && str2.Length > 0)
+					if(nextLine != null && nextLine.Length > 0)
 						header.Append("\r\n");
 
 					this.parseMimeHeader(str, part);
-					str = str2;
+					str = nextLine;
 				}
 
 				part.headers_ = header.ToString();
@@ -302,11 +302,11 @@ namespace MineLin.Mail.Message.Parse
 
 				// Remembers an explicit "attachment" disposition so the multipart branch below
 				// does not overwrite it.
-				bool flag = false;
+				bool isAttachment = false;
 				if(Compare.contains(part.ContentDisposition, "attachment"))
 				{
 					part.flags_ = EmailMessagePartFlags.Attachment;
-					flag = true;
+					isAttachment = true;
 				}
 
 				if(inStream.peek() == -1)
@@ -319,16 +319,16 @@ namespace MineLin.Mail.Message.Parse
 				{
 					try
 					{
-						string str4 = "";
+						string boundaryLine = "";
 						do
 						{
 							// Length is updated before each read, so it stops at the start of the
 							// boundary line and excludes it.
 							part.length_ = inStream.Position - part.bodyStart_;
-							str4 = inStream.GetLine();
-						} while(str4 != null && str4.IndexOf(part.Boundary) == -1);
+							boundaryLine = inStream.GetLine();
+						} while(boundaryLine != null && boundaryLine.IndexOf(part.Boundary) == -1);
 
-						if(!flag)
+						if(!isAttachment)
 							part.flags_ = EmailMessagePartFlags.Multipart;
 
 						EmailMessagePartFlags flags2 = EmailMessagePartFlags.None;
@@ -352,21 +352,21 @@ namespace MineLin.Mail.Message.Parse
 					}
 				}
 
-				if(p2 == null || p2.Length == 0)
+				if(enclosingBoundary == null || enclosingBoundary.Length == 0)
 					break;
 
-				string str3 = "";
+				string line = "";
 				try
 				{
-					str3 = inStream.GetLine();
-					while(str3 != null)
+					line = inStream.GetLine();
+					while(line != null)
 					{
 						// Scans to the next line that contains the enclosing boundary; the current
 						// part's length ends at that line.
-						if(str3.IndexOf(p2) != -1)
+						if(line.IndexOf(enclosingBoundary) != -1)
 							break;
 						part.length_ = inStream.Position - part.bodyStart_;
-						str3 = inStream.GetLine();
+						line = inStream.GetLine();
 					}
 
 				}
@@ -375,13 +375,13 @@ namespace MineLin.Mail.Message.Parse
 
 				// A boundary line that ends in "--" closes the enclosing multipart, so parsing
 				// stops.
-				if(str3 == null || str3.EndsWith("--"))
+				if(line == null || line.EndsWith("--"))
 					return 0;
 
-				EmailMessagePart part2 = new EmailMessagePart();
-				part2.MessageStream = inStream;
-				this.EmailMessageParts.add(part2);
-				part = part2;
+				EmailMessagePart nextPart = new EmailMessagePart();
+				nextPart.MessageStream = inStream;
+				this.EmailMessageParts.add(nextPart);
+				part = nextPart;
 			}
 
 			// Only reached when no enclosing boundary exists: the part takes the rest of the
@@ -453,8 +453,8 @@ namespace MineLin.Mail.Message.Parse
 		{
 			try
 			{
-				MessageStream stream2 = new MessageStream(stream);
-				string str = stream2.GetLine();
+				MessageStream msgStream = new MessageStream(stream);
+				string str = msgStream.GetLine();
 
 				// A stream that yields no first line is rejected before anything is stored.
 				if(str == null)
@@ -464,26 +464,26 @@ namespace MineLin.Mail.Message.Parse
 
 				this.EmailMessageParts.add(p);
 
-				p.MessageStream = stream2;
+				p.MessageStream = msgStream;
 
 				StringBuilder header = new StringBuilder(500);
 				while(str != null && str.Length > 0)
 				{
-					string str2 = stream2.GetLine();
+					string nextLine = msgStream.GetLine();
 
-					while(str2 != null && (str2.StartsWith("\t") || str2.StartsWith(" ")))
+					while(nextLine != null && (nextLine.StartsWith("\t") || nextLine.StartsWith(" ")))
 					{
-						str = str + "\r\n" + str2;
-						str2 = stream2.GetLine();
+						str = str + "\r\n" + nextLine;
+						nextLine = msgStream.GetLine();
 					}
 
 
 					header.Append(str);
-					if(str2 != null && str2.Length > 0)
+					if(nextLine != null && nextLine.Length > 0)
 						header.Append("\r\n");
 
 					this.parseHeader(str, p);
-					str = str2;
+					str = nextLine;
 
 				}
 
@@ -491,91 +491,91 @@ namespace MineLin.Mail.Message.Parse
 
 				this.stream_ = stream;
 
-				if(stream2.peek() != -1)
+				if(msgStream.peek() != -1)
 				{
 					if(p.ContentType != "")
 					{
 						// Rewinds to offset 0 so parsePart reads the top-level headers again and
 						// sets this part's flags and body offset.
-						stream2.Position = 0;
-						this.parsePart(stream2, p, p.Boundary, EmailMessagePartFlags.None);
+						msgStream.Position = 0;
+						this.parsePart(msgStream, p, p.Boundary, EmailMessagePartFlags.None);
 
 						// For a multipart message the root length covers everything up to where
 						// the parse stopped.
 						if(p.Boundary.Length > 0)
-							p.length_ = stream2.Position - p.bodyStart_;
+							p.length_ = msgStream.Position - p.bodyStart_;
 					}
 					else
 					{
 						// Non-MIME body: text runs are recorded as offset and length pairs in bodyPoints_
 						// so uuencoded blocks can be skipped.
 						BodyPoint point = new BodyPoint();
-						point.Offset = stream2.Position;
+						point.Offset = msgStream.Position;
 
 						p.bodyPoints_ = new BodyPointCollection();
 						p.bodyPoints_.Add(point);
 						p.flags_ = EmailMessagePartFlags.Text;
 						this.NonMime = true;
-						str = stream2.GetLine();
+						str = msgStream.GetLine();
 						while(str != null)
 						{
-							point.Length = stream2.Position - point.Offset;
+							point.Length = msgStream.Position - point.Offset;
 							// A "begin 6..." line starts a uuencoded attachment; its permission
 							// digits begin with 6.
 							if(str.StartsWith("begin 6"))
 							{
 								// Ends the current text run before the begin line, which is its
 								// length plus CRLF; runs shorter than 3 bytes are dropped.
-								point.Length = (stream2.Position - point.Offset) - str.Length - 2L;
+								point.Length = (msgStream.Position - point.Offset) - str.Length - 2L;
 								if(point.Length < 3L)
 									p.bodyPoints_.Remove(point);
 
-								EmailMessagePart part2 = new EmailMessagePart();
-								part2.MessageStream = stream2;
+								EmailMessagePart uuPart = new EmailMessagePart();
+								uuPart.MessageStream = msgStream;
 
-								this.EmailMessageParts.add(part2);
+								this.EmailMessageParts.add(uuPart);
 
-								string[] strArray = str.Split(new char[]{' '});
+								string[] words = str.Split(new char[]{' '});
 								// The file name is the third space-separated word, as in "begin
 								// 644 name".
-								part2.name_ = strArray[2];
-								part2.flags_ = EmailMessagePartFlags.Attachment;
-								part2.transEncoding_ = "x-uuencode";
-								part2.bodyStart_ = stream2.Position;
+								uuPart.name_ = words[2];
+								uuPart.flags_ = EmailMessagePartFlags.Attachment;
+								uuPart.transEncoding_ = "x-uuencode";
+								uuPart.bodyStart_ = msgStream.Position;
 								// Any line that contains "end" closes the block, including data
 								// lines where it happens to appear.
 								do
 								{
-									part2.length_ = stream2.Position - part2.bodyStart_;
-									str = stream2.GetLine();
+									uuPart.length_ = msgStream.Position - uuPart.bodyStart_;
+									str = msgStream.GetLine();
 								} while(str != null && str.IndexOf("end") == -1);
 
 								point = new BodyPoint();
-								point.Offset = stream2.Position;
+								point.Offset = msgStream.Position;
 								p.bodyPoints_.Add(point);
 							}
-							str = stream2.GetLine();
+							str = msgStream.GetLine();
 						}
 						// A trailing text run shorter than 2 bytes is dropped.
-						if((stream2.Position - point.Offset) < 2L)
+						if((msgStream.Position - point.Offset) < 2L)
 							p.bodyPoints_.Remove(point);
 						else
-							point.Length = stream2.Position - point.Offset;
+							point.Length = msgStream.Position - point.Offset;
 					}
 					
 					this.EmailMessageParts.Reset();
 					// Text, HTML, RTF and XML parts become body parts; attachments and embedded
 					// messages become attachments. Parts with other flags, such as Multipart or
 					// Enriched, are skipped.
-					foreach(EmailMessagePart part3 in this.EmailMessageParts)
+					foreach(EmailMessagePart msgPart in this.EmailMessageParts)
 					{
-						if((((part3.flags_ & EmailMessagePartFlags.Text) > 0) || ((part3.flags_ & EmailMessagePartFlags.HTML) > 0)) || 
-							(((part3.flags_ & EmailMessagePartFlags.RTF) > 0) || ((part3.flags_ & EmailMessagePartFlags.XML) > 0)))
+						if((((msgPart.flags_ & EmailMessagePartFlags.Text) > 0) || ((msgPart.flags_ & EmailMessagePartFlags.HTML) > 0)) || 
+							(((msgPart.flags_ & EmailMessagePartFlags.RTF) > 0) || ((msgPart.flags_ & EmailMessagePartFlags.XML) > 0)))
 						{
-							this.BodyParts.add(new BodyPart(part3));
+							this.BodyParts.add(new BodyPart(msgPart));
 						}
-						else if((part3.flags_ & EmailMessagePartFlags.Attachment) >0 || (part3.flags_ & EmailMessagePartFlags.RFC822) >0)
-							this.Attachments.add(new Attachment(part3));
+						else if((msgPart.flags_ & EmailMessagePartFlags.Attachment) >0 || (msgPart.flags_ & EmailMessagePartFlags.RFC822) >0)
+							this.Attachments.add(new Attachment(msgPart));
 					}
 
 					// Cursors are reset so later enumeration starts at the first item.
