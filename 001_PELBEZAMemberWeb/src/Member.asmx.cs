@@ -108,12 +108,12 @@ namespace PELBEZA.MemberWeb
                 else
                 {
                     //旧系统登陆处理处理
-                    BasePape dataRow1 = new BasePape();
+                    BasePape DES = new BasePape();
 
-                    dataRow1.DecryptKey = "YOUR_KEY";
-                    dataRow1.InputString = Password.ToString();    //用户输入的密码
-                    dataRow1.DesDecrypt();
-                    string myPassword = dataRow1.OutString; //用户原密码
+                    DES.DecryptKey = "YOUR_KEY";
+                    DES.InputString = Password.ToString();    //用户输入的密码
+                    DES.DesDecrypt();
+                    string myPassword = DES.OutString; //用户原密码
                     //转换为Md5加密
                     string hashPassword = System.Web.Security.FormsAuthentication.HashPasswordForStoringInConfigFile(myPassword, "md5");
                     //用Md5加密登陆
@@ -141,10 +141,10 @@ namespace PELBEZA.MemberWeb
         [WebMethod]
         public bool MonthlyTime_Expired(Object MemberID,Object ProductNO)
         {
-            PELBEZA.MemberBLL.MonthlySystem dataRow = new PELBEZA.MemberBLL.MonthlySystem();
-            PELBEZA.MemberBLL.ProductSystem dataRow2 = new PELBEZA.MemberBLL.ProductSystem();
-            Object ProductID = dataRow2.ProductID(ProductNO);
-            return dataRow.Expired(MemberID,ProductID);
+            PELBEZA.MemberBLL.MonthlySystem monthly = new PELBEZA.MemberBLL.MonthlySystem();
+            PELBEZA.MemberBLL.ProductSystem product = new PELBEZA.MemberBLL.ProductSystem();
+            Object ProductID = product.ProductID(ProductNO);
+            return monthly.Expired(MemberID,ProductID);
         }
         
         [WebMethod]
@@ -177,50 +177,50 @@ namespace PELBEZA.MemberWeb
         [WebMethod]
         public int PM_NoRead_Count(Object ReceiveMemberID)
         {
-            PELBEZA.MemberBLL.MessageSystem dataRow = new PELBEZA.MemberBLL.MessageSystem();
-            return dataRow.PM_NoRead_Count(ReceiveMemberID);
+            PELBEZA.MemberBLL.MessageSystem message = new PELBEZA.MemberBLL.MessageSystem();
+            return message.PM_NoRead_Count(ReceiveMemberID);
         }
 
         [WebMethod]
         public DataSet PM_List(Object ReceiveMemberID , Object PageSize , Object PageIndex )
         {
-            PELBEZA.MemberBLL.MessageSystem dataRow = new PELBEZA.MemberBLL.MessageSystem();
-            return dataRow.List(ReceiveMemberID,PageSize,PageIndex);
+            PELBEZA.MemberBLL.MessageSystem message = new PELBEZA.MemberBLL.MessageSystem();
+            return message.List(ReceiveMemberID,PageSize,PageIndex);
         }
 
         [WebMethod]
         public int PM_List_Count(Object ReceiveMemberID)
         {
-            PELBEZA.MemberBLL.MessageSystem dataRow = new PELBEZA.MemberBLL.MessageSystem();
-            return dataRow.List_Count(ReceiveMemberID);
+            PELBEZA.MemberBLL.MessageSystem message = new PELBEZA.MemberBLL.MessageSystem();
+            return message.List_Count(ReceiveMemberID);
         }
 
         [WebMethod]
         public void PM_Send(Object Subject ,Object Body ,Object SendMemberID ,Object ReceiveMemberID )
         {
-            PELBEZA.MemberBLL.MessageSystem dataRow = new PELBEZA.MemberBLL.MessageSystem();
-            dataRow.Add(Subject, Body, SendMemberID, ReceiveMemberID); 
+            PELBEZA.MemberBLL.MessageSystem message = new PELBEZA.MemberBLL.MessageSystem();
+            message.Add(Subject, Body, SendMemberID, ReceiveMemberID); 
         }
 
         [WebMethod]
         public void PM_Read(Object MessageID)
         {
-            PELBEZA.MemberBLL.MessageSystem dataRow = new PELBEZA.MemberBLL.MessageSystem();
-            dataRow.Read(MessageID);
+            PELBEZA.MemberBLL.MessageSystem message = new PELBEZA.MemberBLL.MessageSystem();
+            message.Read(MessageID);
         }
 
         [WebMethod]
         public void PM_Delete(Object MessageID)
         {
-            PELBEZA.MemberBLL.MessageSystem dataRow = new PELBEZA.MemberBLL.MessageSystem();
-            dataRow.Delete(MessageID);
+            PELBEZA.MemberBLL.MessageSystem message = new PELBEZA.MemberBLL.MessageSystem();
+            message.Delete(MessageID);
         }
 
         [WebMethod]
         public DataSet PM_Info(Object MessageID)
         {
-            PELBEZA.MemberBLL.MessageSystem dataRow = new PELBEZA.MemberBLL.MessageSystem();
-            return dataRow.PM_Info(MessageID);
+            PELBEZA.MemberBLL.MessageSystem message = new PELBEZA.MemberBLL.MessageSystem();
+            return message.PM_Info(MessageID);
         }
 
 		#endregion
