@@ -1,4 +1,4 @@
-// One test per data-layer job of the PELBEZA site (issue 3), through the BLL as the pages call it, on PostgreSQL.
+// One test per data-layer job of the PELBEZA site, through the BLL as the pages call it, on PostgreSQL.
 using System;
 using System.Data;
 using System.Linq;

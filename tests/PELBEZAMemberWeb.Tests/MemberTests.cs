@@ -1,4 +1,4 @@
-// One test per member-facing job of the PELBEZA site (issue 4), each over HTTP against the hosted site.
+// One test per member-facing job of the PELBEZA site, each over HTTP against the hosted site.
 using System;
 using System.Data;
 using System.Linq;
