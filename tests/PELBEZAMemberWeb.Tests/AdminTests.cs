@@ -305,8 +305,15 @@ namespace PELBEZAMemberWeb.Tests
 		{
 			var c = new Client(); var m = Members.New();
 			Assert.Equal(302, c.LogIn(m.Name(), "secret1").Status);
-			foreach (string page in new[] { "Member_List", "Payment_List", "MainSet", "Rights", "WebLogs", "CustomTexts", "Mail_SendOne" })
-				Assert.EndsWith("/admin/noright.aspx", c.Get("/admin/" + page + ".aspx").Location);
+			foreach (string page in new[] { "Member_List", "Payment_List", "MainSet", "Rights", "WebLogs", "CustomTexts", "Mail_SendOne", "Product_Add", "Product_Edit" })
+				Assert.EndsWith("/admin/noright.aspx", c.Get("/admin/" + page + ".aspx?id=1").Location);
+			// posting back a page's form is refused too: the administrator's forms, sent with the member's login
+			var admin = Admin();
+			foreach (string page in new[] { "Member_List", "Member_Edit", "Payment_List", "Payment_Hand", "Payment_Point", "Payment_Member", "Product_List", "Product_Edit",
+				"MainSet", "Rights", "RightEdit", "WebLogs", "Mail_ServerEdit", "Mail_Template_ActiveEmail", "Mail_Template_ForgetPassword" })
+				Assert.EndsWith("/admin/noright.aspx", Click(c, admin.Get("/admin/" + page + ".aspx?id=1"), null).Location);
+			Click(c, admin.Get("/admin/Mail_ServerEdit.aspx"), "btnSave", "SmtpServer=mail.invalid");
+			Assert.Equal("127.0.0.1", Value("SmtpServer"));
 			Assert.Contains("没有权限", c.Get("/admin/noright.aspx").Body);
 		}
 

@@ -46,9 +46,9 @@ namespace PELBEZA.MemberWeb.admin
 		private void Page_Load(object sender, System.EventArgs e)
 		{
 			// 在此处放置用户代码以初始化页面
+			if(! rightmember.Allow(0,"Mail",this.CurrentMemberID)) Response.Redirect("noright.aspx");
 			if (! IsPostBack)
 			{
-				if(! rightmember.Allow(0,"Mail",this.CurrentMemberID)) Response.Redirect("noright.aspx");
 				BindData();
 			}
 		}

@@ -58,9 +58,9 @@ namespace PELBEZA.MemberWeb.admin
 		{
 			// 在此处放置用户代码以初始化页面
 			txtPay_Url.Attributes["onkeypress"]=GetExecuteControlScript(btnSave);
+			if(! rightmember.Allow(0,"Main",this.CurrentMemberID)) Response.Redirect("noright.aspx");
 			if (! IsPostBack)
 			{
-				if(! rightmember.Allow(0,"Main",this.CurrentMemberID)) Response.Redirect("noright.aspx");
 				BindData();
 			}
 		}

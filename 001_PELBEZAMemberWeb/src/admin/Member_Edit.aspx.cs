@@ -70,9 +70,9 @@ namespace PELBEZA.MemberWeb.admin
 			btnSave.Attributes["onclick"]="return Check_Input();";
 			tbAdmin.Visible=false;
 
+			if(! rightmember.Allow(0,"Member",this.CurrentMemberID)) Response.Redirect("noright.aspx");
 			if (! IsPostBack)
 			{
-				if(! rightmember.Allow(0,"Member",this.CurrentMemberID)) Response.Redirect("noright.aspx");
 				this.ViewState["MemberID"]=Request.QueryString["id"];
 				BindData();
 			}

@@ -51,9 +51,9 @@ namespace PELBEZA.MemberWeb.admin
 		private void Page_Load(object sender, System.EventArgs e)
 		{
 			txtKeyword.Attributes["onkeypress"]=GetExecuteControlScript(btnSearch);
+			if(! rightmember.Allow(0,"Member",this.CurrentMemberID)) Response.Redirect("noright.aspx");
 			if(!IsPostBack)
 			{
-				if(! rightmember.Allow(0,"Member",this.CurrentMemberID)) Response.Redirect("noright.aspx");
 				if(Request.QueryString["k"]!=null) txtKeyword.Text=Request.QueryString["k"];
 				pager.PageSize=Convert.ToInt32(Main.GetValue("PageSize_MemberList"));
 				BindData();

@@ -28,10 +28,10 @@ namespace PELBEZA.MemberWeb.admin
 			btnPay.Attributes ["onclick"] = "return pay_CheckInput();";
 
 			rbProduct.Attributes ["onchange"] = "ChangeShow();";
+			if(!rightmember.Allow(0,"Payment",CurrentMemberID))
+				Response.Redirect("noright.aspx");
 			if(!IsPostBack)
 			{
-				if(!rightmember.Allow(0,"Payment",CurrentMemberID))
-					Response.Redirect("noright.aspx");
 				BindData();
 			}
 			//按钮显示

@@ -21,10 +21,10 @@ namespace PELBEZA.MemberWeb.admin
 		private void Page_Load(object sender, System.EventArgs e)
 		{
 			btnDelete.Attributes ["onclick"] = "return confirm('确认要删除选中的记录吗？');";
+			if(!rightmember.Allow(0,"Payment",CurrentMemberID))
+				Response.Redirect("noright.aspx");
 			if(!IsPostBack)
 			{
-				if(!rightmember.Allow(0,"Payment",CurrentMemberID))
-					Response.Redirect("noright.aspx");
 				pager.PageSize = Convert.ToInt32(Main.GetValue("PageSize_PaymentList"));
 				BindData();
 			}

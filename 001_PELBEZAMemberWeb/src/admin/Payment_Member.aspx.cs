@@ -30,10 +30,10 @@ namespace PELBEZA.MemberWeb.admin
 			txtMemberName.Attributes ["onkeypress"] = GetExecuteControlScript(btnSearch);
 			btnSearch.Attributes ["onclick"] = "return CheckInput();";
 
+			if(!rightmember.Allow(0,"Payment",CurrentMemberID))
+				Response.Redirect("noright.aspx");
 			if(!IsPostBack)
 			{
-				if(!rightmember.Allow(0,"Payment",CurrentMemberID))
-					Response.Redirect("noright.aspx");
 				tbInfo.Visible = false;
 			}
 		}

@@ -14,10 +14,10 @@ namespace PELBEZA.MemberWeb.admin
 
 		private void Page_Load(object sender, System.EventArgs e)
 		{
+			if(!rightmember.Allow(0,"Payment",CurrentMemberID))
+				Response.Redirect("noright.aspx");
 			if(!IsPostBack)
 			{
-				if(!rightmember.Allow(0,"Payment",CurrentMemberID))
-					Response.Redirect("noright.aspx");
 				Response.ContentEncoding = System.Text.Encoding.UTF8;
 				txtPoint.Text = Main.GetValue("MoneyPoint").ToString();
 			}

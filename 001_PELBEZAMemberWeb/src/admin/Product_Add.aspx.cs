@@ -19,11 +19,14 @@ namespace PELBEZA.MemberWeb.admin
 
 		private ProductTypeSystem producttype = new ProductTypeSystem();
 		private ProductSystem product = new ProductSystem();
+		private RightMemberSystem rightmember = new RightMemberSystem();
 
 		private void Page_Load(object sender, System.EventArgs e)
 		{
 			txtProductNO.Attributes ["onkeypress"] = GetExecuteControlScript(btnSave);
 			btnSave.Attributes ["onclick"] = "return CheckInput();";
+			if(!rightmember.Allow(0,"Payment",CurrentMemberID))
+				Response.Redirect("noright.aspx");
 			if(!IsPostBack)
 			{
 				ViewState["ProductID"] = Request.QueryString["id"];

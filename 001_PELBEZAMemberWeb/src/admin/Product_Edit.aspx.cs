@@ -14,6 +14,7 @@ namespace PELBEZA.MemberWeb.admin
 
 		private ProductTypeSystem producttype = new ProductTypeSystem();
 		private ProductSystem product = new ProductSystem();
+		private RightMemberSystem rightmember = new RightMemberSystem();
 
 		protected System.Web.UI.WebControls.TextBox txtProductName;
 		protected System.Web.UI.WebControls.TextBox txtProductNO;
@@ -27,6 +28,8 @@ namespace PELBEZA.MemberWeb.admin
 		{
 			txtProductNO.Attributes ["onkeypress"] = GetExecuteControlScript(btnSave);
 			btnSave.Attributes ["onclick"] = "return CheckInput();";
+			if(!rightmember.Allow(0,"Payment",CurrentMemberID))
+				Response.Redirect("noright.aspx");
 			if(!IsPostBack)
 			{
 				ViewState["ProductID"] = Request.QueryString["id"];

@@ -30,10 +30,10 @@ namespace PELBEZA.MemberWeb.admin
 			lnkRightAll.Attributes["onclick"] = ListTransfer1.ClientMoveAll;
 			lnkLeftAll.Attributes["onclick"] = ListTransfer1.ClientMoveBackAll;
 
+			if(!rightmember.Allow(0,"Right",CurrentMemberID))
+				Response.Redirect("noright.aspx");
 			if(!IsPostBack)
 			{
-				if(!rightmember.Allow(0,"Right",CurrentMemberID))
-					Response.Redirect("noright.aspx");
 				ViewState["RightID"] = Request.QueryString["id"];
 				BindData();
 			}

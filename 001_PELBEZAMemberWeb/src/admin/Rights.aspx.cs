@@ -19,10 +19,10 @@ namespace PELBEZA.MemberWeb.admin
 
 		private void Page_Load(object sender, System.EventArgs e)
 		{
+			if(!rightmember.Allow(0,"Right",CurrentMemberID))
+				Response.Redirect("noright.aspx");
 			if(!IsPostBack)
 			{
-				if(!rightmember.Allow(0,"Right",CurrentMemberID))
-					Response.Redirect("noright.aspx");
 				BindData();
 			}
 		}

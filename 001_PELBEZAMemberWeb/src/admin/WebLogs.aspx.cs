@@ -22,10 +22,10 @@ namespace PELBEZA.MemberWeb.admin
 
 		private void Page_Load(object sender, System.EventArgs e)
 		{
+			if(!rightmember.Allow(0,"WebLog",CurrentMemberID))
+				Response.Redirect("noright.aspx");
 			if(!IsPostBack)
 			{
-				if(!rightmember.Allow(0,"WebLog",CurrentMemberID))
-					Response.Redirect("noright.aspx");
 				pager.PageSize = Convert.ToInt32(Main.GetValue("PageSize_WebLog"));
 				BindDrop();
 				BindData();
