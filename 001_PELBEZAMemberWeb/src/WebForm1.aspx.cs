@@ -69,7 +69,6 @@ namespace PELBEZA.MemberWeb
 
                 checkCode += code.ToString();
             }
-            Response.Cookies.Add(new HttpCookie("CheckCode", checkCode));
             Session["verifycode"] = checkCode;
             return checkCode;
         }

@@ -53,6 +53,7 @@ namespace PELBEZAMemberWeb.Tests
 			var m = Members.New(); var c = new Client();
 			var r = c.LogIn(m.Name(), "secret1", "WRONG");
 			Assert.Contains("验证码错误", r.Body);
+			Assert.DoesNotContain("CheckCode", c.Cookies.Keys);   // the code stays in the session, not in a cookie
 			Assert.DoesNotContain(Auth, c.Cookies.Keys);
 		}
 

@@ -3,6 +3,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -17,7 +19,7 @@ namespace PELBEZAMemberWeb.Tests
 {
 	public class Resp
 	{
-		public int Status; public string Location, Body, Path;
+		public int Status; public string Location, Body, Path; public byte[] Data;
 		public override string ToString() { return Status + " " + Path + " -> " + Location + "\n" + Body; }
 	}
 
@@ -49,8 +51,9 @@ namespace PELBEZAMemberWeb.Tests
 					bool gone = m.Groups[2].Value == "" || Regex.IsMatch(m.Groups[3].Value, @"expires=\w{3}, \d+[ -]\w{3}[ -](19\d\d|200\d)", RegexOptions.IgnoreCase);
 					if (gone) Cookies.Remove(m.Groups[1].Value); else Cookies[m.Groups[1].Value] = m.Groups[2].Value;
 				}
-				using (var r = new StreamReader(res.GetResponseStream(), Encoding.UTF8))
-					return new Resp { Status = (int)res.StatusCode, Location = res.Headers["Location"], Body = r.ReadToEnd(), Path = path };
+				var data = new MemoryStream();
+				res.GetResponseStream().CopyTo(data);
+				return new Resp { Status = (int)res.StatusCode, Location = res.Headers["Location"], Body = Encoding.UTF8.GetString(data.ToArray()), Path = path, Data = data.ToArray() };
 			}
 		}
 
@@ -111,12 +114,56 @@ namespace PELBEZAMemberWeb.Tests
 			return m.Groups[1].Value;
 		}
 
-		// the check code the image page draws (kept in the session and in cookie "CheckCode")
+		// the check code the image page draws and keeps in the session, read back from the image as a user does: candidates are
+		// drawn as the page draws them (font, brush, place) and kept by how well their coloured pixels fit, three a place
 		public string CheckCode()
 		{
 			var r = Get("/WebForm1.aspx");
 			Assert.Equal(200, r.Status);
-			return Cookies["CheckCode"];
+			using (var image = new Bitmap(new MemoryStream(r.Data)))
+			{
+				bool[,] ink = Ink(image);
+				var best = new List<string> { "" };
+				for (int i = 0; i < 5; i++)
+					best = best.SelectMany(p => "0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ".Select(ch => p + ch)).OrderBy(s => Misfit(Draw(s, image), ink, true)).Take(3).ToList();
+				return best.OrderBy(s => Misfit(Draw(s, image), ink, false)).First();
+			}
+		}
+
+		static bool[,] Ink(Bitmap b)
+		{
+			var ink = new bool[b.Width, b.Height];
+			for (int x = 0; x < b.Width; x++)
+				for (int y = 0; y < b.Height; y++)
+				{
+					Color c = b.GetPixel(x, y);
+					ink[x, y] = Math.Max(c.R, Math.Max(c.G, c.B)) - Math.Min(c.R, Math.Min(c.G, c.B)) > 60;
+				}
+			return ink;
+		}
+
+		static bool[,] Draw(string s, Bitmap like)
+		{
+			using (var b = new Bitmap(like.Width, like.Height))
+			using (var g = Graphics.FromImage(b))
+			using (var font = new Font("Arial", 12, FontStyle.Bold | FontStyle.Italic))
+			using (var brush = new LinearGradientBrush(new Rectangle(0, 0, b.Width, b.Height), Color.Blue, Color.DarkRed, 1.2f, true))
+			{
+				g.Clear(Color.White);
+				g.DrawString(s, font, brush, 2, 2);
+				return Ink(b);
+			}
+		}
+
+		// pixels that differ; for a beginning of the code, only left of its right edge and per column
+		static double Misfit(bool[,] drawn, bool[,] ink, bool start)
+		{
+			int w = drawn.GetLength(0), h = drawn.GetLength(1), edge = start ? 0 : w, d = 0;
+			for (int x = 0; x < w && start; x++)
+				for (int y = 0; y < h; y++) if (drawn[x, y]) edge = x + 1;
+			for (int x = 0; x < edge; x++)
+				for (int y = 0; y < h; y++) if (drawn[x, y] != ink[x, y]) d++;
+			return (double)d / Math.Max(edge, 1);
 		}
 
 		public Resp LogIn(string name, string pwd, string code = null)
