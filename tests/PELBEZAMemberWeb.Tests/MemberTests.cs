@@ -192,6 +192,8 @@ namespace PELBEZAMemberWeb.Tests
 			var m = Members.New(); var msg = new MessageSystem(); string subject = "subj" + Guid.NewGuid().ToString("N").Substring(0, 8);
 			msg.Add(subject, "hello-body", m["MemberID"], m["MemberID"]);
 			object id = msg.List(m["MemberID"], 10, 1).Tables[0].Rows[0]["MessageID"];
+			Assert.Contains("MemberMsg.aspx", LoggedIn(Members.New()).Get("/Users/MessageInfo.aspx?id=" + id).Location);   // not another member's
+			Assert.False(Convert.ToBoolean(msg.Info(id)["Readed"]));
 			var c = LoggedIn(m);
 			var list = c.Get("/Users/Messages.aspx");
 			Assert.Contains(subject, list.Body);

@@ -80,7 +80,7 @@ namespace PELBEZA.MemberWeb.Templates.Default
 		{
 			DataRow dr;
 			dr = msg.Info(ViewState["MessageID"]);
-			if(dr!=null)
+			if(dr!=null && Convert.ToInt32(dr["ReceiveMemberID"])==Convert.ToInt32(CurrentMemberID))
 			{
 				msg.Read(ViewState["MessageID"]);
 				_MessageSubject=dr["Subject"].ToString();
