@@ -166,6 +166,7 @@ namespace PELBEZAMemberWeb.Tests
 			var r = c.Post(c.Get("/NeedValidEmail.aspx"), "btnSend", "txtMemberName=" + m.Name());
 			Assert.Equal(302, r.Status);
 			Assert.Contains("Msg.aspx?msg=", r.Location);
+			Assert.DoesNotContain("mailtest", Uri.UnescapeDataString(r.Location));   // the page does not show the member's address
 			Assert.Equal(200, c.Get(r.Location).Status);
 			string code = m["EmailValidCode"].ToString();
 			Assert.Contains(code, Pop3.WaitFor(code));

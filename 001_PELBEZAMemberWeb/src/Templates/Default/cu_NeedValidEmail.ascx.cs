@@ -77,7 +77,7 @@ namespace PELBEZA.MemberWeb.Templates.Default
 
 				Utils.SendMail(dt["Email"].ToString(),txtMemberName.Text,Subject,Body,IsHtml?Build.BodyPartFormat.HTML:Build.BodyPartFormat.None);
 
-				Response.Redirect("Msg.aspx?msg="+Server.UrlEncode("激活邮件已发送至" + dt["Email"].ToString()));
+				Response.Redirect("Msg.aspx?msg="+Server.UrlEncode("激活邮件已发送至您注册的Email"));
 			}
 			else
 			{
