@@ -110,7 +110,7 @@ namespace PELBEZA.MemberWeb
                     //旧系统登陆处理处理
                     BasePape DES = new BasePape();
 
-                    DES.DecryptKey = "YOUR_KEY";
+                    DES.DecryptKey = System.Configuration.ConfigurationSettings.AppSettings["DesKey"];
                     DES.InputString = Password.ToString();    //用户输入的密码
                     DES.DesDecrypt();
                     string myPassword = DES.OutString; //用户原密码
@@ -272,7 +272,7 @@ namespace PELBEZA.MemberWeb
         public int Reg(string MemberName)
         {
             BasePape DES = new BasePape();
-            DES.EncryptKey = "YOUR_KEY";
+            DES.EncryptKey = System.Configuration.ConfigurationSettings.AppSettings["DesKey"];
             DES.InputString = Utils.CreateRndStr(20);
             DES.DesEncrypt();
             string Password = DES.OutString;

@@ -41,7 +41,7 @@ namespace PELBEZA.MemberWeb.admin
 		private void btnSave_Click(object sender, System.EventArgs e)
 		{
 			BasePape basepage = new BasePape();
-			basepage.EncryptKey = "YOUR_KEY";
+			basepage.EncryptKey = System.Configuration.ConfigurationSettings.AppSettings["DesKey"];
 			basepage.InputString = Password.Text;
 			basepage.DesEncrypt();
 			string password = basepage.OutString;
@@ -49,7 +49,7 @@ namespace PELBEZA.MemberWeb.admin
 			if(member.Login(CurrentMemberName,password)!=DBNull.Value)
 			{
 				//密码修改
-				basepage.EncryptKey = "YOUR_KEY";
+				basepage.EncryptKey = System.Configuration.ConfigurationSettings.AppSettings["DesKey"];
 				basepage.InputString = newPassword.Text;
 				basepage.DesEncrypt();
 				password = basepage.OutString;

@@ -53,13 +53,13 @@ namespace PELBEZA.MemberWeb.Templates.Default
 		private void btnSave_Click(object sender, System.EventArgs e)
 		{
 			BasePape p=new BasePape();
-			p.EncryptKey="YOUR_KEY";
+			p.EncryptKey=System.Configuration.ConfigurationSettings.AppSettings["DesKey"];
 			p.InputString=Password.Text;
 			p.DesEncrypt();
 			string pwd=p.OutString;
 			if ( member.Login(CurrentMemberName,pwd) != DBNull.Value)
 			{
-				p.EncryptKey="YOUR_KEY";
+				p.EncryptKey=System.Configuration.ConfigurationSettings.AppSettings["DesKey"];
 				p.InputString=newPassword.Text;
 				p.DesEncrypt();
 				pwd=p.OutString;

@@ -150,7 +150,7 @@ namespace PELBEZA.MemberWeb.Templates.Default
 						tbOK_Info.Visible=true;
 
 						BasePape p=new BasePape();
-						p.DecryptKey="YOUR_KEY";
+						p.DecryptKey=System.Configuration.ConfigurationSettings.AppSettings["DesKey"];
 						p.InputString=drow["Password"].ToString();
 						p.DesDecrypt();
 						string pwd=p.OutString;

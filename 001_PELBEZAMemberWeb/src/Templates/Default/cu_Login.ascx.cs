@@ -81,7 +81,7 @@ namespace PELBEZA.MemberWeb.Templates.Default
 				else
 				{
 					BasePape p=new BasePape();
-					p.EncryptKey="YOUR_KEY";
+					p.EncryptKey=System.Configuration.ConfigurationSettings.AppSettings["DesKey"];
 					p.InputString=txtPwd.Text;
 					p.DesEncrypt();
 					string pwd=p.OutString;

@@ -54,7 +54,7 @@ namespace PELBEZA.MemberWeb.Templates.Default
 			if(dt!=null)
 			{
 				BasePape pape = new BasePape();
-				pape.DecryptKey = "YOUR_KEY";
+				pape.DecryptKey = System.Configuration.ConfigurationSettings.AppSettings["DesKey"];
 				pape.InputString = dt["Password"].ToString();
 				pape.DesDecrypt();
 				string myPassword = pape.OutString;
