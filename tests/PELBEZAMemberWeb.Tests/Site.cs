@@ -51,9 +51,10 @@ namespace PELBEZAMemberWeb.Tests
 					bool gone = m.Groups[2].Value == "" || Regex.IsMatch(m.Groups[3].Value, @"expires=\w{3}, \d+[ -]\w{3}[ -](19\d\d|200\d)", RegexOptions.IgnoreCase);
 					if (gone) Cookies.Remove(m.Groups[1].Value); else Cookies[m.Groups[1].Value] = m.Groups[2].Value;
 				}
-				var data = new MemoryStream();
-				res.GetResponseStream().CopyTo(data);
-				return new Resp { Status = (int)res.StatusCode, Location = res.Headers["Location"], Body = Encoding.UTF8.GetString(data.ToArray()), Path = path, Data = data.ToArray() };
+				var stream = new MemoryStream();
+				res.GetResponseStream().CopyTo(stream);
+				byte[] data = stream.ToArray();
+				return new Resp { Status = (int)res.StatusCode, Location = res.Headers["Location"], Body = Encoding.UTF8.GetString(data), Path = path, Data = data };
 			}
 		}
 
@@ -159,8 +160,9 @@ namespace PELBEZAMemberWeb.Tests
 		static double Misfit(bool[,] drawn, bool[,] ink, bool start)
 		{
 			int w = drawn.GetLength(0), h = drawn.GetLength(1), edge = start ? 0 : w, d = 0;
-			for (int x = 0; x < w && start; x++)
-				for (int y = 0; y < h; y++) if (drawn[x, y]) edge = x + 1;
+			if (start)
+				for (int x = 0; x < w; x++)
+					for (int y = 0; y < h; y++) if (drawn[x, y]) edge = x + 1;
 			for (int x = 0; x < edge; x++)
 				for (int y = 0; y < h; y++) if (drawn[x, y] != ink[x, y]) d++;
 			return (double)d / Math.Max(edge, 1);
