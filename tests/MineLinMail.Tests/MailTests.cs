@@ -135,6 +135,11 @@ namespace MineLinMail.Tests
 			m = ParseText("From: jm@example.org\r\nSubject: Kalender\r\n\r\nAnbei der Kalender.\r\nbegin 644 kalender.bin\r\n4554M1&%T96XZ(``!`O\\@16YD93\\`\r\n`\r\nend\r\n");
 			Assert.Equal("kalender.bin", m.Attachments[0].Filename);
 			Assert.Equal(Encoding.GetEncoding("iso-8859-1").GetBytes("UU-Daten: \x00\x01\x02\xff Ende?"), Save(m.Attachments[0], out decoded));
+
+			// a header line ended by a bare LF ahead of CRLF lines
+			m = ParseText("From: jm@example.org\nSubject: Kalender\r\n\r\nText\r\n");
+			Assert.Equal("jm@example.org", m.From[0].Email);
+			Assert.Equal("Kalender", m.Subject);
 		}
 
 		[Fact]

@@ -152,10 +152,10 @@ namespace MineLin.Mail.Message.Parse
 			int newline;
 			while(true)
 			{
-				// CRLF is searched first so a bare LF after a CR is not split off, leaving a stray
-				// CR in the line.
+				// A line ends at its first LF; a CRLF is taken whole so no stray CR is left in
+				// the line.
 				newline = lookahead_buffer.IndexOf("\r\n");
-				if(newline == -1)
+				if(newline == -1 || lookahead_buffer.IndexOf("\n") < newline)
 				{
 					newline = lookahead_buffer.IndexOf("\n");
 					if(newline == -1)
