@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.IO;
 using de.obtenix.database;
 using de.obtenix.store;
@@ -48,7 +49,21 @@ namespace deobtenix.Tests
 			string sBack = tdFunction.Write_File(oFile.sObjekt, ".bin");
 
 			Assert.Equal(data, File.ReadAllBytes(sBack));
+
+			// each row of a select holds its own values
+			string sZweit = tdFunction.Insert_File(new byte[] { 9 });
+			ArrayList alSel = new ArrayList();
+			alSel.Add(new cDbClass("imFile", 2, true));
+			ArrayList alPara = new ArrayList();
+			alPara.Add(new cDbClass("sObjekt", oFile.sObjekt));
+			alPara.Add(new cDbClass("sObjekt", sZweit));
+			ArrayList alRows = wMain.oDbC.Select_Sql("SELECT imFile FROM st_files WHERE sObjekt IN (?,?) ORDER BY sObjekt", alSel, alPara);
+			Assert.Equal(data, ((cDbClass)((ArrayList)alRows[0])[0]).bBuffer);
+			Assert.Equal(new byte[] { 9 }, ((cDbClass)((ArrayList)alRows[1])[0]).bBuffer);
+
+			// a file that can't be read is not stored and gets no id
 			File.Delete(sFile);
+			Assert.Equal("", tdFunction.Insert_File(sFile).sObjekt);
 			File.Delete(sBack);
 		}
 	}

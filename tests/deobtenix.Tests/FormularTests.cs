@@ -343,6 +343,10 @@ namespace deobtenix.Tests
 			word.Close();
 
 			Assert.Equal(Encoding.UTF8.GetString(File.ReadAllBytes(Vorlage)).Split('\n')[0] + "\nSehr geehrter Herr Meier,\n|Schrauben|100|\n", Inhalt(oDoc.sObjekt));
+
+			// a copy that can't be read: the failure is shown and the stored document stays
+			Dialoge(() => tdFunction.Update_File(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".doc"), oDoc.sObjekt), Ja);
+			Assert.Contains("Sehr geehrter Herr Meier,", Inhalt(oDoc.sObjekt));
 		}
 
 		[Fact]

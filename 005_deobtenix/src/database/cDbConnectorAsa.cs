@@ -95,8 +95,7 @@ namespace de.obtenix.database
             return ds;
         }
         /// <summary>
-        /// Each row gives a list of the same cDbClass objects from alSel, overwritten on every
-        /// Read. All rows therefore end up holding the last row's values.
+        /// Each row gives a list of new cDbClass objects with the columns and types of alSel.
         /// </summary>
         public override System.Collections.ArrayList Select_Sql(string SQL, System.Collections.ArrayList alSel, System.Collections.ArrayList alPara)
         {
@@ -136,8 +135,9 @@ namespace de.obtenix.database
                     {
                         System.Collections.ArrayList al = new System.Collections.ArrayList();
 
-                        foreach (cDbClass o_cDbClass in alSel)
+                        foreach (cDbClass o_cSel in alSel)
                         {
+                            cDbClass o_cDbClass = new cDbClass(o_cSel.sSpalte, o_cSel.iTyp, true);
                             if (o_cDbClass.iTyp == 0)
                             {
                                 o_cDbClass.iInt = (int)ar[o_cDbClass.sSpalte];

@@ -64,11 +64,11 @@ namespace de.obtenix.database
 				ArrayList alCols = new ArrayList();
 				alCols.Add(new cDbClass("sObjekt",oFile.sObjekt));
 				alCols.Add(new cDbClass("imFile",byData));
-				wMain.oDbC.Do_Sql(sqlStr,alCols);
+				if(wMain.oDbC.Do_Sql(sqlStr,alCols) == 0){oFile.sObjekt = "";}
 				byData = new byte[fileLength];
 				fs.Close();
 			}
-			catch(Exception e){}
+			catch(Exception e){oFile.sObjekt = "";}
 			return oFile;
 		}
 		public static bool Insert_File(string sObjekt,string sFile)
@@ -83,15 +83,15 @@ namespace de.obtenix.database
 				ArrayList alCols = new ArrayList();
 				alCols.Add(new cDbClass("sObjekt",sObjekt));
 				alCols.Add(new cDbClass("imFile",byData));
-				wMain.oDbC.Do_Sql(sqlStr,alCols);
+				int iRows = wMain.oDbC.Do_Sql(sqlStr,alCols);
 				byData = new byte[fileLength];
 				fs.Close();
+				return iRows > 0;
 			}
 			catch(Exception e)
 			{
 				return false;
 			}
-			return true;
 		}
 		public static void Update_File(string sFile,string sFObjekt)
 		{
@@ -109,7 +109,7 @@ namespace de.obtenix.database
 				byData = new byte[fileLength];
 				fs.Close();
 			}
-			catch(Exception e){}
+			catch(Exception e){MessageBox.Show(e.ToString());}
 		}
 		
 		public static DataSet get_Objekt_Gehalt(string sObjekt)
@@ -125,9 +125,9 @@ namespace de.obtenix.database
 				ArrayList alCols = new ArrayList();
 				alCols.Add(new cDbClass("sObjekt",sObjekt));
 				alCols.Add(new cDbClass("imFile",bufFile));
-				wMain.oDbC.Do_Sql(sqlStr,alCols);
+				if(wMain.oDbC.Do_Sql(sqlStr,alCols) == 0){sObjekt = "";}
 			}
-			catch(Exception e){}
+			catch(Exception e){sObjekt = "";}
 			return sObjekt;
 		}
 		public static string Insert_File(Byte[] bufFile)
@@ -140,9 +140,9 @@ namespace de.obtenix.database
 				ArrayList alCols = new ArrayList();
 				alCols.Add(new cDbClass("sObjekt",sObjekt));
 				alCols.Add(new cDbClass("imFile",bufFile));
-				wMain.oDbC.Do_Sql(sqlStr,alCols);
+				if(wMain.oDbC.Do_Sql(sqlStr,alCols) == 0){sObjekt = "";}
 			}
-			catch(Exception e){}
+			catch(Exception e){sObjekt = "";}
 			return sObjekt;
 		}
 		public static void Insert_File_Desc(string sObjekt, int iIdTree, string sName,
