@@ -155,9 +155,10 @@ namespace MineLin.Mail.Message.Parse
 				// A line ends at its first LF; a CRLF is taken whole so no stray CR is left in
 				// the line.
 				newline = lookahead_buffer.IndexOf("\r\n");
-				if(newline == -1 || lookahead_buffer.IndexOf("\n") < newline)
+				int lf = lookahead_buffer.IndexOf("\n");
+				if(newline == -1 || lf < newline)
 				{
-					newline = lookahead_buffer.IndexOf("\n");
+					newline = lf;
 					if(newline == -1)
 					{
 						int bytes_read = fill();
